@@ -1,0 +1,8 @@
+using GallaTor.Domain.Authorization.StrongIds;
+using GallaTor.Messaging.Abstractions;
+using Lordaren.InfraElevage.Process.DTOs;
+using Lordaren.InfraElevage.Process.StrongIds;
+
+namespace Lordaren.InfraElevage.Process.Messaging.JobSchedules;
+
+public sealed record UpdateJobScheduleCommand(JobScheduleId Id, JobScheduleUpdateRequest Data, UserId UserId) : IAppCommand<JobScheduleResponse>;

@@ -1,0 +1,7 @@
+using GallaTor.Messaging.Abstractions;
+using Lordaren.InfraElevage.Process.DTOs;
+using Lordaren.InfraElevage.Process.StrongIds;
+
+namespace Lordaren.InfraElevage.Process.Messaging.Jobs;
+
+public sealed record FinishJobCommand(JobId JobId, JobFinishRequest Data) : IAppCommand<JobResponse>;

@@ -1,0 +1,47 @@
+using Lordaren.InfraElevage.MajIC.DTOs;
+using Lordaren.InfraElevage.MajIC.StrongIds;
+using GallaTor.Net.Http;
+using System.Net.Http;
+
+namespace Lordaren.InfraElevage.MajIC.ApiCalls;
+
+public sealed class ElementApiCallBuilder(string baseRoute) : BaseApiCallBuilder<ElementResponse>(baseRoute + "/elements")
+{
+    public ResponseApiCall<ElementResponse> GetAll()
+    {
+        var apiCall = NewResponseCall(HttpMethod.Get, 1);
+
+        return apiCall;
+    }
+
+    public ResponseApiCall<ElementResponse> GetById(ElementId elementId)
+    {
+        var apiCall = NewResponseCall(HttpMethod.Get, 1);
+        apiCall.AddPath(elementId.ToString());
+
+        return apiCall;
+    }
+
+    public FullApiCall<ElementCreateRequest, ElementResponse> Create(ElementCreateRequest data)
+    {
+        var apiCall = NewFullCall(HttpMethod.Post, 1, data);
+
+        return apiCall;
+    }
+
+    public FullApiCall<ElementUpdateRequest, ElementResponse> Update(ElementId elementId, ElementUpdateRequest data)
+    {
+        var apiCall = NewFullCall(HttpMethod.Patch, 1, data);
+        apiCall.AddPath(elementId.ToString());
+
+        return apiCall;
+    }
+
+    public EmptyApiCall DeleteById(ElementId elementId)
+    {
+        var apiCall = NewEmptyCall(HttpMethod.Delete, 1);
+        apiCall.AddPath(elementId.ToString());
+
+        return apiCall;
+    }
+}

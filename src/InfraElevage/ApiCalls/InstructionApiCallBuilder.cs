@@ -1,0 +1,47 @@
+using Lordaren.InfraElevage.MajIC.DTOs;
+using Lordaren.InfraElevage.MajIC.StrongIds;
+using GallaTor.Net.Http;
+using System.Net.Http;
+
+namespace Lordaren.InfraElevage.MajIC.ApiCalls;
+
+public sealed class InstructionApiCallBuilder(string baseRoute) : BaseApiCallBuilder<InstructionResponse>(baseRoute + "/instructions")
+{
+    public ResponseApiCall<InstructionResponse> GetAll()
+    {
+        var apiCall = NewResponseCall(HttpMethod.Get, 1);
+
+        return apiCall;
+    }
+
+    public ResponseApiCall<InstructionResponse> GetById(InstructionId instructionId)
+    {
+        var apiCall = NewResponseCall(HttpMethod.Get, 1);
+        apiCall.AddPath(instructionId.ToString());
+
+        return apiCall;
+    }
+
+    public FullApiCall<InstructionCreateRequest, InstructionResponse> Create(InstructionCreateRequest data)
+    {
+        var apiCall = NewFullCall(HttpMethod.Post, 1, data);
+
+        return apiCall;
+    }
+
+    public FullApiCall<InstructionUpdateRequest, InstructionResponse> Update(InstructionId instructionId, InstructionUpdateRequest data)
+    {
+        var apiCall = NewFullCall(HttpMethod.Patch, 1, data);
+        apiCall.AddPath(instructionId.ToString());
+
+        return apiCall;
+    }
+
+    public EmptyApiCall DeleteById(InstructionId instructionId)
+    {
+        var apiCall = NewEmptyCall(HttpMethod.Delete, 1);
+        apiCall.AddPath(instructionId.ToString());
+
+        return apiCall;
+    }
+}

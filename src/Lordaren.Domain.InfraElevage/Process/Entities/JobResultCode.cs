@@ -1,0 +1,10 @@
+namespace Lordaren.InfraElevage.Process;
+
+public enum JobResultCode
+{
+    Success,
+    NeedRestart,
+    Stopped,
+    Error,
+    AbortedJobRunner,
+}

@@ -1,0 +1,11 @@
+namespace Lordaren.InfraElevage.Process.Entities;
+
+public enum JobStatus
+{
+    NotStarted,
+    Running,
+    FinishedSuccess,
+    FinishedNeedRestart,
+    FinishedStopped,
+    FinishedError
+}

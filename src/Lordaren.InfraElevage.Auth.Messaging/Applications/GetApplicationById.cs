@@ -1,0 +1,7 @@
+using CBernhardt.Authorization.DTOs;
+using CBernhardt.Domain.Authorization.StrongIds;
+using CBernhardt.Messaging.Abstractions;
+
+namespace Lordaren.InfraElevage.Auth.Messaging.Applications;
+
+public sealed record GetApplicationByIdQuery(ApplicationId ApplicationId) : IAppQuery<ApplicationResponse>;

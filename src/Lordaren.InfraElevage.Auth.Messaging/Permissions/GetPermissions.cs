@@ -1,0 +1,7 @@
+using CBernhardt.Authorization.DTOs;
+using CBernhardt.Messaging.Abstractions;
+using System.Collections.Generic;
+
+namespace Lordaren.InfraElevage.Auth.Messaging.Permissions;
+
+public sealed record GetPermissionsQuery() : IAppQuery<IReadOnlyCollection<PermissionResponse>>;

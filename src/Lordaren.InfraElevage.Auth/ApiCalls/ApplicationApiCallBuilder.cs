@@ -1,0 +1,52 @@
+using System.Diagnostics.CodeAnalysis;
+using GallaTor.Net.Http;
+using Lordaren.Authentication.DTOs;
+
+namespace Lordaren.InfraElevage.Auth.ApiCalls;
+
+[ExcludeFromCodeCoverage( Justification = @"pas d'accès au réseau" )]
+public sealed class ApplicationApiCallBuilder : BaseApiCallBuilder<ApplicationResponse>
+{
+    public ApplicationApiCallBuilder( string baseRoute ) : base( $"{baseRoute}/applications" )
+    {
+    }
+
+    public ResponseApiCall<ApplicationResponse> GetAll()
+    {
+        ResponseApiCall<ApplicationResponse> call = NewResponseCall( HttpMethod.Get );
+
+        return call;
+    }
+
+    public ResponseApiCall<ApplicationResponse> GetById( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId )
+    {
+        ResponseApiCall<ApplicationResponse> call = NewResponseCall( HttpMethod.Get );
+        call.AddPath( applicationId.AppId.ToString() );
+
+        return call;
+    }
+
+    public FullApiCall<ApplicationRequest, ApplicationResponse> Create( ApplicationRequest data )
+    {
+        FullApiCall<ApplicationRequest, ApplicationResponse> call = NewFullCall<ApplicationRequest>( HttpMethod.Post, data );
+
+        return call;
+    }
+
+    public FullApiCall<ApplicationRequest, ApplicationResponse> Update( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId, ApplicationRequest data )
+    {
+        FullApiCall<ApplicationRequest, ApplicationResponse> call = NewFullCall<ApplicationRequest>( HttpMethod.Patch, data );
+        call.AddPath( applicationId.AppId.ToString() );
+
+        return call;
+    }
+
+    public EmptyApiCall DeleteById( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId )
+    {
+        EmptyApiCall call = NewEmptyCall( HttpMethod.Delete );
+        call.AddPath( applicationId.AppId.ToString() );
+
+        return call;
+    }
+
+}

@@ -1,0 +1,77 @@
+using System.Diagnostics.CodeAnalysis;
+using GallaTor.Net.Http;
+using Lordaren.Authentication.DTOs;
+
+namespace Lordaren.InfraElevage.Auth.ApiCalls;
+
+[ExcludeFromCodeCoverage( Justification = @"pas d'accès au réseau" )]
+public sealed class PermissionApiCallBuilder : BaseApiCallBuilder<PermissionResponse>
+{
+    public PermissionApiCallBuilder( string baseRoute ) : base( $"{baseRoute}/permissions" )
+    {
+    }
+
+    public ResponseApiCall<PermissionResponse> GetAll()
+    {
+        ResponseApiCall<PermissionResponse> call = NewResponseCall( HttpMethod.Get );
+
+        return call;
+    }
+
+    public ResponseApiCall<PermissionResponse> GetById( GallaTor.Domain.Authorization.StrongIds.PermissionId permissionId )
+    {
+        ResponseApiCall<PermissionResponse> call = NewResponseCall( HttpMethod.Get );
+        call.AddPath( permissionId.PermId.ToString() );
+
+        return call;
+    }
+
+    public FullApiCall<CreatePermissionRequest, PermissionResponse> Create( CreatePermissionRequest data )
+    {
+        FullApiCall<CreatePermissionRequest, PermissionResponse> call = NewFullCall<CreatePermissionRequest>( HttpMethod.Post, data );
+
+        return call;
+    }
+
+    public FullApiCall<UpdatePermissionRequest, PermissionResponse> Update( GallaTor.Domain.Authorization.StrongIds.PermissionId permissionId, UpdatePermissionRequest data )
+    {
+        FullApiCall<UpdatePermissionRequest, PermissionResponse> call = NewFullCall<UpdatePermissionRequest>( HttpMethod.Patch, data );
+        call.AddPath( permissionId.PermId.ToString() );
+
+        return call;
+    }
+
+    public EmptyApiCall DeleteById( GallaTor.Domain.Authorization.StrongIds.PermissionId permissionId )
+    {
+        EmptyApiCall call = NewEmptyCall( HttpMethod.Delete );
+        call.AddPath( permissionId.PermId.ToString() );
+
+        return call;
+    }
+
+    public ResponseApiCall<PermissionResponse> GetAllByRole( GallaTor.Domain.Authorization.StrongIds.RoleId roleId )
+    {
+        ResponseApiCall<PermissionResponse> call = NewResponseCall( HttpMethod.Get );
+        call.AddPath( $"role/{roleId.RolId}" );
+
+        return call;
+    }
+
+    public ResponseApiCall<PermissionResponse> GetAllByUserAndApp( GallaTor.Domain.Authorization.StrongIds.UserId userId, GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId )
+    {
+        ResponseApiCall<PermissionResponse> call = NewResponseCall( HttpMethod.Get );
+        call.AddPath( $"user/{userId.UsrId}" );
+        call.AddParam( "application", applicationId.ToString() );
+
+        return call;
+    }
+
+    public ResponseApiCall<PermissionResponse> GetAllByRessource( GallaTor.Domain.Authorization.StrongIds.RessourceId ressourceId )
+    {
+        ResponseApiCall<PermissionResponse> call = NewResponseCall( HttpMethod.Get );
+        call.AddPath( $"ressource/{ressourceId.RessId}" );
+
+        return call;
+    }
+
+}

@@ -1,0 +1,60 @@
+using System.Diagnostics.CodeAnalysis;
+using GallaTor.Net.Http;
+using Lordaren.Authentication.DTOs;
+
+namespace Lordaren.InfraElevage.Auth.ApiCalls;
+
+[ExcludeFromCodeCoverage( Justification = @"pas d'accès au réseau" )]
+public sealed class RoleApiCallBuilder : BaseApiCallBuilder<RoleResponse>
+{
+    public RoleApiCallBuilder( string baseRoute ) : base( $"{baseRoute}/roles" )
+    {
+    }
+
+    public ResponseApiCall<RoleResponse> GetAll()
+    {
+        ResponseApiCall<RoleResponse> call = NewResponseCall( HttpMethod.Get );
+
+        return call;
+    }
+    
+    public ResponseApiCall<RoleResponse> GetAllByApplication( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId )
+    {
+        ResponseApiCall<RoleResponse> call = NewResponseCall( HttpMethod.Get );
+        call.AddParam( "application", applicationId.AppId );
+
+        return call;
+    }
+
+    public ResponseApiCall<RoleResponse> GetById( GallaTor.Domain.Authorization.StrongIds.RoleId roleId )
+    {
+        ResponseApiCall<RoleResponse> call = NewResponseCall( HttpMethod.Get );
+        call.AddPath( roleId.RolId.ToString() );
+
+        return call;
+    }
+
+    public FullApiCall<RoleRequest, RoleResponse> Create( RoleRequest data )
+    {
+        FullApiCall<RoleRequest, RoleResponse> call = NewFullCall<RoleRequest>( HttpMethod.Post, data );
+
+        return call;
+    }
+
+    public FullApiCall<RoleRequest, RoleResponse> Update( GallaTor.Domain.Authorization.StrongIds.RoleId roleId, RoleRequest data )
+    {
+        FullApiCall<RoleRequest, RoleResponse> call = NewFullCall<RoleRequest>( HttpMethod.Patch, data );
+        call.AddPath( roleId.RolId.ToString() );
+
+        return call;
+    }
+
+    public EmptyApiCall DeleteById( GallaTor.Domain.Authorization.StrongIds.RoleId roleId )
+    {
+        EmptyApiCall call = NewEmptyCall( HttpMethod.Delete );
+        call.AddPath( roleId.RolId.ToString() );
+
+        return call;
+    }
+
+}

@@ -1,0 +1,77 @@
+using System.Diagnostics.CodeAnalysis;
+using GallaTor.Domain.Authentication.DTOs;
+using GallaTor.Net.Http;
+using Lordaren.Authentication.DTOs;
+
+namespace Lordaren.InfraElevage.Auth.ApiCalls;
+
+[ExcludeFromCodeCoverage( Justification = @"pas d'accès au réseau" )]
+public sealed class UserApiCallBuilder : BaseApiCallBuilder<UserResponse>
+{
+    public UserApiCallBuilder( string baseRoute ) : base( $"{baseRoute}/users" )
+    {
+    }
+
+    public ResponseApiCall<UserResponse> GetAll()
+    {
+        ResponseApiCall<UserResponse> call = NewResponseCall( HttpMethod.Get );
+
+        return call;
+    }
+
+    public ResponseApiCall<UserResponse> GetById( GallaTor.Domain.Authorization.StrongIds.UserId userId )
+    {
+        ResponseApiCall<UserResponse> call = NewResponseCall( HttpMethod.Get );
+        call.AddPath( userId.UsrId.ToString() );
+
+        return call;
+    }
+
+    public FullApiCall<CreateUserRequest, UserResponse> Create( CreateUserRequest data )
+    {
+        FullApiCall<CreateUserRequest, UserResponse> call = NewFullCall<CreateUserRequest>( HttpMethod.Post, data );
+
+        return call;
+    }
+
+    public FullApiCall<UpdateUserRequest, UserResponse> Update( GallaTor.Domain.Authorization.StrongIds.UserId userId, UpdateUserRequest data )
+    {
+        FullApiCall<UpdateUserRequest, UserResponse> call = NewFullCall<UpdateUserRequest>( HttpMethod.Patch, data );
+        call.AddPath( userId.UsrId.ToString() );
+
+        return call;
+    }
+
+    public EmptyApiCall DeleteById( GallaTor.Domain.Authorization.StrongIds.UserId userId )
+    {
+        EmptyApiCall call = NewEmptyCall( HttpMethod.Delete );
+        call.AddPath( userId.UsrId.ToString() );
+
+        return call;
+    }
+
+    public ResponseApiCall<UserResponse> Enable( GallaTor.Domain.Authorization.StrongIds.UserId userId )
+    {
+        ResponseApiCall<UserResponse> call = NewResponseCall( HttpMethod.Patch );
+        call.AddPath( $"{userId.UsrId}/enable" );
+
+        return call;
+    }
+
+    public ResponseApiCall<UserResponse> Disable( GallaTor.Domain.Authorization.StrongIds.UserId userId )
+    {
+        ResponseApiCall<UserResponse> call = NewResponseCall( HttpMethod.Patch );
+        call.AddPath( $"{userId.UsrId}/disable" );
+
+        return call;
+    }
+
+    public FullApiCall<ChangePasswordRequest, UserResponse> ChangePassword( GallaTor.Domain.Authorization.StrongIds.UserId userId, ChangePasswordRequest data )
+    {
+        FullApiCall<ChangePasswordRequest, UserResponse> call = NewFullCall( HttpMethod.Patch, data );
+        call.AddPath( $"{userId.UsrId}/change-password" );
+        
+        return call;
+    }
+
+}

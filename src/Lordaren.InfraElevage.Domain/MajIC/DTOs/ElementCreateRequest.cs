@@ -1,0 +1,16 @@
+namespace Lordaren.InfraElevage.MajIC.DTOs;
+
+/// <summary>
+/// Représente <see cref="T:Lordaren.InfraElevage.MajIC.DTOs.AppElementInfo" /> pour les requêtes de création
+/// </summary>
+public sealed record ElementCreateRequest(
+    int TypePanel,
+    string Titre,
+    byte NumColonne,
+    byte NumLigne,
+    string Description,
+    string ProcDebut,
+    string ProcFin,
+    byte ModeRechargement,
+    string BDProcDebut,
+    string BDProcFin);

@@ -1,0 +1,24 @@
+using Microsoft.Extensions.Logging;
+
+namespace Lordaren.InfraElevage.Process.DTOs;
+
+public sealed record JobScheduleResponse(
+    int Id,
+    bool Active,
+    int JobTypeId,
+    LogLevel LogLevel,
+    string Options,
+    string MailIfSuccess,
+    string MailIfFailure,
+    string CronSecond,
+    string CronMinute,
+    string CronHour,
+    string CronDayOfMonth,
+    string CronMonth,
+    string CronDayOfWeek,
+    string Description,
+    int UCre,
+    DateTime DCre,
+    int UMaj,
+    DateTime DMaj) {
+}

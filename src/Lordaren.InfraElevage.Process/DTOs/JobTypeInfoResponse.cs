@@ -1,0 +1,8 @@
+namespace Lordaren.InfraElevage.Process.DTOs;
+
+public sealed record JobTypeInfoResponse(
+    int Id,
+    Guid? LastCreatedJobId,
+    DateTimeOffset? LastCreatedJobDate,
+    int NbJobsPending
+    );

@@ -1,0 +1,9 @@
+using GallaTor.Domain.Update.DTOs;
+using GallaTor.Domain.Update.StrongIds;
+using GallaTor.Messaging.Abstractions;
+using JetBrains.Annotations;
+
+namespace Lordaren.InfraElevage.Update.Messaging.AppVersions;
+
+[PublicAPI]
+public sealed record GetAppVersionByIdQuery(AppVersionId Id) : IAppQuery<AppVersionResponse>;

@@ -1,0 +1,5 @@
+using GallaTor.Messaging.Abstractions;
+
+namespace Lordaren.InfraElevage.Update.Messaging;
+
+public sealed record DownloadUpdaterQuery : IAppQuery;

@@ -1,0 +1,6 @@
+namespace Lordaren.InfraElevage.MajIC.DTOs;
+
+/// <summary>
+/// Requête de création ou modification de programme
+/// </summary>
+public sealed record ProgrammeRequest(string Description);

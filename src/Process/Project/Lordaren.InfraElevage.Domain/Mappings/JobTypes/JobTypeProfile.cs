@@ -1,0 +1,34 @@
+using CBernhardt.Mapping;
+using Lordaren.InfraElevage.Process.DataModels;
+using Lordaren.InfraElevage.Process.DTOs;
+
+namespace Lordaren.InfraElevage.Process.Mappings;
+
+/// <summary>
+/// Profil de mapping pour le DataModel <see cref="JobType"/>.
+/// </summary>
+public sealed class JobTypeProfile
+    : MappingProfile<JobType, JobTypeResponse>
+{
+    /// <summary>
+    /// Constructeur.
+    /// </summary>
+    public JobTypeProfile()
+        : base(ProfileMode.TwoWayInversedMapping)
+    {
+    }
+
+    /// <summary>
+    /// Appliqué lors du mapping "classique".
+    /// </summary>
+    /// <param name="mapper">Instance du mapper</param>
+    /// <param name="src">Source à mapper</param>
+    /// <returns>Valeur mappée</returns>
+    protected override JobTypeResponse ProcessMap(IMapper mapper, JobType src)
+    {
+        return new JobTypeResponse(src.Id.JtId,
+                                   src.Priority,
+                                   src.Name,
+                                   src.Description);
+    }
+}
