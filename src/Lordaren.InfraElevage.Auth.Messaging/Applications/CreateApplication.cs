@@ -1,5 +1,5 @@
-using CBernhardt.Authorization.DTOs;
-using CBernhardt.Messaging.Abstractions;
+using GallaTor.Authorization.DTOs;
+using GallaTor.Messaging.Abstractions;
 
 namespace Lordaren.InfraElevage.Auth.Messaging.Applications;
 

@@ -1,6 +1,6 @@
-using CBernhardt.Authorization.DTOs;
-using CBernhardt.Domain.Authorization.StrongIds;
-using CBernhardt.Messaging.Abstractions;
+using GallaTor.Authorization.DTOs;
+using GallaTor.Domain.Authorization.StrongIds;
+using GallaTor.Messaging.Abstractions;
 
 namespace Lordaren.InfraElevage.Auth.Messaging.Applications;
 

@@ -1,5 +1,5 @@
-using CBernhardt.Authorization.DTOs;
-using CBernhardt.Messaging.Abstractions;
+using GallaTor.Authorization.DTOs;
+using GallaTor.Messaging.Abstractions;
 using System.Collections.Generic;
 
 namespace Lordaren.InfraElevage.Auth.Messaging.Permissions;

@@ -1,6 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using GallaTor.Net.Http;
-using Lordaren.Authentication.DTOs;
+using GallaTor.Authorization.DTOs;
 
 namespace Lordaren.InfraElevage.Auth.ApiCalls;
 

@@ -1,7 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using GallaTor.Domain.Authentication.DTOs;
 using GallaTor.Net.Http;
-using Lordaren.Authentication.DTOs;
+using GallaTor.Authorization.DTOs;
 
 namespace Lordaren.InfraElevage.Auth.ApiCalls;
 

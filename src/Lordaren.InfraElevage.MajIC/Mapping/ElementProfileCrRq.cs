@@ -11,7 +11,7 @@ public sealed class ElementProfileCrRq : MappingProfile<Element, ElementCreateRe
     }
 
     protected override ElementCreateRequest InternalMap(Element src) =>
-        new((int)src.TypePanel, src.TypePanel == Entities.TypePanel.Titre ? src.TitreLabel : src.TitreElement,
+        new((int)src.TypePanel, src.TypePanel == TypePanel.Titre ? src.TitreLabel : src.TitreElement,
             src.NumColonne, src.NumLigne, src.Description, src.ProcedureDebut, src.ProcedureFin,
             (byte)src.ModeRechargement!, src.BDProcedureDebut, src.BDProcedureFin);
     

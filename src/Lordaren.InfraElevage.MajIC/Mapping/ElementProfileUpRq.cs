@@ -11,7 +11,7 @@ public sealed class ElementProfileUpRq : MappingProfile<Element, ElementUpdateRe
     }
 
     protected override ElementUpdateRequest InternalMap(Element src) =>
-        new(src.TypePanel == Entities.TypePanel.Titre ? src.TitreLabel : src.TitreElement, src.NumColonne,
+        new(src.TypePanel == TypePanel.Titre ? src.TitreLabel : src.TitreElement, src.NumColonne,
             src.NumLigne, src.Description, src.ProcedureDebut, src.DateMaj, src.NombreEnregistrements,
             src.TempsExecution, src.ProcedureFin, (byte)src.ModeRechargement!, src.BDProcedureDebut,
             src.BDProcedureFin);

@@ -13,8 +13,8 @@ public sealed class ElementCreateRequestValidator : AbstractValidator<ElementCre
         RuleFor(elem => elem).Must(e => e.Titre is null || (e.TypePanel != 1 ? e.Titre.Length <= 15 : e.Titre.Length <= 7))
             .WithMessage("Titre ne doit pas avoir plus de 7 caratères s'il s'agit d'un titre " +
                          "et pas plus de 15 caractères dans les autres cas.");
-        RuleFor(elem => elem.NumColonne).GreaterThan(0);
-        RuleFor(elem => elem.NumLigne).GreaterThan(0);
+        RuleFor(elem => elem.NumColonne).GreaterThan((byte)0);
+        RuleFor(elem => elem.NumLigne).GreaterThan((byte)0);
         RuleFor(elem => elem.Description).MaximumLength(50);
         RuleFor(elem => elem.ProcDebut).MaximumLength(100);
         RuleFor(elem => elem.ProcFin).MaximumLength(100);

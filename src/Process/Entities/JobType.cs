@@ -1,4 +1,4 @@
-using CBernhardt.Domain.Entities;
+using GallaTor.Domain.Entities;
 using Lordaren.InfraElevage.Process.StrongIds;
 using Lordaren.InfraElevage.Process.Validators;
 using FluentValidation;

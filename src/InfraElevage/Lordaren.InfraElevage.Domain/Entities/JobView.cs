@@ -1,6 +1,5 @@
 using GallaTor.Domain.Authorization.StrongIds;
 using GallaTor.Domain.Entities;
-using GallaTor.Domain.Validation;
 using Lordaren.InfraElevage.Process.StrongIds;
 using JetBrains.Annotations;
 using Microsoft.Extensions.Logging;

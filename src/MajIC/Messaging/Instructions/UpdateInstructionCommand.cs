@@ -1,5 +1,5 @@
-using CBernhardt.Domain.Authorization.StrongIds;
-using CBernhardt.Messaging.Abstractions;
+using GallaTor.Domain.Authorization.StrongIds;
+using GallaTor.Messaging.Abstractions;
 
 using Lordaren.InfraElevage.MajIC.DTOs;
 using Lordaren.InfraElevage.MajIC.StrongIds;

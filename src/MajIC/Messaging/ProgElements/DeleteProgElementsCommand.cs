@@ -1,4 +1,4 @@
-using CBernhardt.Messaging.Abstractions;
+using GallaTor.Messaging.Abstractions;
 
 using Lordaren.InfraElevage.MajIC.StrongIds;
 

@@ -1,7 +1,7 @@
 namespace Lordaren.InfraElevage.Auth.Messaging.Roles
 {
-    using CBernhardt.Authorization.DTOs;
-    using CBernhardt.Messaging.Abstractions;
+    using GallaTor.Authorization.DTOs;
+    using GallaTor.Messaging.Abstractions;
 
     public sealed record CreateRoleCommand( RoleRequest Data ) : IAppCommand<RoleResponse>;
 }

@@ -1,7 +1,7 @@
 namespace Lordaren.InfraElevage.Auth.Messaging.Roles
 {
-    using CBernhardt.Domain.Authorization.StrongIds;
-    using CBernhardt.Messaging.Abstractions;
+    using GallaTor.Domain.Authorization.StrongIds;
+    using GallaTor.Messaging.Abstractions;
 
     public sealed record DeleteRoleCommand( RoleId Id ) : IAppCommand;
 }

@@ -1,8 +1,8 @@
 namespace Lordaren.InfraElevage.Auth.Messaging.Roles
 {
-    using CBernhardt.Domain.Authorization.StrongIds;
-    using CBernhardt.Messaging.Abstractions;
-    using CBernhardt.Authorization.DTOs;
+    using GallaTor.Domain.Authorization.StrongIds;
+    using GallaTor.Messaging.Abstractions;
+    using GallaTor.Authorization.DTOs;
 
     public sealed record EditRoleCommand( RoleId Id, RoleRequest Data ) : IAppCommand<RoleResponse>;
 }

@@ -1,7 +1,7 @@
 namespace Lordaren.InfraElevage.Auth.Messaging.Users;
 
-using CBernhardt.Domain.Authorization.StrongIds;
-using CBernhardt.Domain.Authentication.DTOs;
-using CBernhardt.Messaging.Abstractions;
+using GallaTor.Domain.Authorization.StrongIds;
+using GallaTor.Domain.Authentication.DTOs;
+using GallaTor.Messaging.Abstractions;
 
 public sealed record ChangeUserPasswordCommand( UserId Id, ChangePasswordRequest Data ) : IAppCommand;

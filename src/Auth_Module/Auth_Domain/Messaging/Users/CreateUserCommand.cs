@@ -1,6 +1,6 @@
 namespace Lordaren.InfraElevage.Auth.Messaging.Users;
 
-using CBernhardt.Authorization.DTOs;
-using CBernhardt.Messaging.Abstractions;
+using GallaTor.Authorization.DTOs;
+using GallaTor.Messaging.Abstractions;
 
 public sealed record CreateUserCommand( CreateUserRequest Data ) : IAppCommand<UserResponse>;

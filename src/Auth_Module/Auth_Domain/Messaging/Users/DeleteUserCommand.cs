@@ -1,6 +1,6 @@
 namespace Lordaren.InfraElevage.Auth.Messaging.Users;
 
-using CBernhardt.Domain.Authorization.StrongIds;
-using CBernhardt.Messaging.Abstractions;
+using GallaTor.Domain.Authorization.StrongIds;
+using GallaTor.Messaging.Abstractions;
 
 public sealed record DeleteUserCommand( UserId UserId ) : IAppCommand;

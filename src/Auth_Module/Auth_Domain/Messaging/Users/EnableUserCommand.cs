@@ -1,7 +1,7 @@
 namespace Lordaren.InfraElevage.Auth.Messaging.Users;
 
-using CBernhardt.Authorization.DTOs;
-using CBernhardt.Messaging.Abstractions;
-using CBernhardt.Domain.Authorization.StrongIds;
+using GallaTor.Authorization.DTOs;
+using GallaTor.Messaging.Abstractions;
+using GallaTor.Domain.Authorization.StrongIds;
 
 public sealed record EnableUserCommand( UserId Id, bool Enable ) : IAppCommand<UserResponse>;

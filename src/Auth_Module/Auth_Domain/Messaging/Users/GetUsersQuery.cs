@@ -1,8 +1,8 @@
 namespace Lordaren.InfraElevage.Auth.Messaging.Users
 {
     using System.Collections.Generic;
-    using CBernhardt.Authorization.DTOs;
-    using CBernhardt.Messaging.Abstractions;
+    using GallaTor.Authorization.DTOs;
+    using GallaTor.Messaging.Abstractions;
     
     public sealed record GetUsersQuery : IAppQuery<IReadOnlyCollection<UserResponse>>;
 }

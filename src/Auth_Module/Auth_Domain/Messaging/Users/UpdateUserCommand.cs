@@ -1,8 +1,8 @@
 namespace Lordaren.InfraElevage.Auth.Messaging.Users
 {
-    using CBernhardt.Authorization.DTOs;
-    using CBernhardt.Domain.Authorization.StrongIds;
-    using CBernhardt.Messaging.Abstractions;
+    using GallaTor.Authorization.DTOs;
+    using GallaTor.Domain.Authorization.StrongIds;
+    using GallaTor.Messaging.Abstractions;
 
     public sealed record UpdateUserCommand( UserId Id, UpdateUserRequest Data ) : IAppCommand<UserResponse>;
 }
