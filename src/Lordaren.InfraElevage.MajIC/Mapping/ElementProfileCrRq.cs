@@ -13,7 +13,7 @@ public sealed class ElementProfileCrRq : MappingProfile<Element, ElementCreateRe
     protected override ElementCreateRequest InternalMap(Element src) =>
         new((int)src.TypePanel, src.TypePanel == TypePanel.Titre ? src.TitreLabel : src.TitreElement,
             src.NumColonne, src.NumLigne, src.Description, src.ProcedureDebut, src.ProcedureFin,
-            (byte)src.ModeRechargement!, src.BDProcedureDebut, src.BDProcedureFin);
+            (byte)(src.ModeRechargement ?? ModeRechargement.NonDefini), src.BDProcedureDebut, src.BDProcedureFin);
     
     protected override Element InternalMapBack(ElementCreateRequest src) => throw new NotSupportedException();
 }

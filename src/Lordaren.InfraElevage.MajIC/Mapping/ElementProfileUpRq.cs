@@ -13,7 +13,7 @@ public sealed class ElementProfileUpRq : MappingProfile<Element, ElementUpdateRe
     protected override ElementUpdateRequest InternalMap(Element src) =>
         new(src.TypePanel == TypePanel.Titre ? src.TitreLabel : src.TitreElement, src.NumColonne,
             src.NumLigne, src.Description, src.ProcedureDebut, src.DateMaj, src.NombreEnregistrements,
-            src.TempsExecution, src.ProcedureFin, (byte)src.ModeRechargement!, src.BDProcedureDebut,
+            src.TempsExecution, src.ProcedureFin, (byte)(src.ModeRechargement ?? ModeRechargement.NonDefini), src.BDProcedureDebut,
             src.BDProcedureFin);
     
     protected override Element InternalMapBack(ElementUpdateRequest src) => throw new NotSupportedException();
