@@ -40,9 +40,7 @@ public abstract class MappingProfile<TSource, TDestination>
         where TId : IEntityKey
         where TEntity : Entity<TId, TEntity>
     {
-        ConstructorInfo constructor = typeof(TEntity).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, [typeof(object)])
-            ?? throw new MissingMethodException(typeof(TEntity).FullName, "ctor(dynamic model)");
-
+        ConstructorInfo constructor = typeof(TEntity).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, [typeof(object)])!;
         return (TEntity)constructor.Invoke(BindingFlags.DoNotWrapExceptions, null, [src], null);
     }
 }
