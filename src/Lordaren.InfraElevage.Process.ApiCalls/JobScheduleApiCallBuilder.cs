@@ -20,7 +20,7 @@ public sealed class JobScheduleApiCallBuilder : BaseApiCallBuilder
         return apiCall;
     }
 
-    public ResponseApiCall<JobScheduleResponse> GetById(JobTypeId id)
+    public ResponseApiCall<JobScheduleResponse> GetById(JobScheduleId id)
     {
         var url = id.ToString();
         var apiCall = NewResponseCall<JobScheduleResponse>(HttpMethod.Get, 1);
@@ -56,7 +56,7 @@ public sealed class JobScheduleApiCallBuilder : BaseApiCallBuilder
         return apiCall;
     }
     
-    public EmptyApiCall DeleteById(JobTypeId id)
+    public EmptyApiCall DeleteById(JobScheduleId id)
     {
         var url = id.ToString();
         var apiCall = NewEmptyCall(HttpMethod.Delete, 1);

@@ -34,9 +34,9 @@ public sealed class JobTypeApiCallBuilder : BaseApiCallBuilder
         return apiCall;
     }
 
-    public ResponseApiCall<JobTypeResponse> GetAllJobs(JobTypeId jobTypeId)
+    public ResponseApiCall<JobResponse> GetAllJobs(JobTypeId jobTypeId)
     {
-        var apiCall = NewResponseCall<JobTypeResponse>(HttpMethod.Get, 1);
+        var apiCall = NewResponseCall<JobResponse>(HttpMethod.Get, 1);
         apiCall.AddPath($"{jobTypeId}/jobs");
         return apiCall;
     }

@@ -2,12 +2,14 @@ using GallaTor.Authorization.DTOs;
 using GallaTor.Domain.Authentication.DTOs;
 using GallaTor.Domain.Authorization.StrongIds;
 using GallaTor.Domain.Update.DTOs;
+using GallaTor.Net.Http;
 using Lordaren.InfraElevage.Auth.ApiCalls;
 using Lordaren.InfraElevage.MajIC.ApiCalls;
 using Lordaren.InfraElevage.MajIC.DTOs;
 using Lordaren.InfraElevage.MajIC.StrongIds;
 using Lordaren.InfraElevage.Process;
 using Lordaren.InfraElevage.Process.ApiCalls;
+using Lordaren.InfraElevage.Process.DTOs;
 using Lordaren.InfraElevage.Process.StrongIds;
 using Lordaren.InfraElevage.Update.ApiCalls;
 
@@ -63,6 +65,20 @@ public class ApiCallTests
         Assert.Equal(1, start.Version);
         Assert.Equal($"api/process/jobs/{jobId}/start?runnerId={runnerId}", start.Route);
         Assert.Equal("api/process/jobs/status/2?from=12%2F01%2F2026%2008%3A30%3A00", search.Route);
+    }
+
+    [Fact]
+    public void Process_job_schedules_are_named_by_their_own_id_and_the_jobs_of_a_type_are_jobs()
+    {
+        var builder = new ProcessApiCallBuilder("api");
+
+        var get = builder.JobSchedules.GetById(new JobScheduleId(7));
+        var delete = builder.JobSchedules.DeleteById(new JobScheduleId(7));
+        ResponseApiCall<JobResponse> jobs = builder.JobTypes.GetAllJobs(new JobTypeId(2));
+
+        Assert.Equal((HttpMethod.Get, "api/process/jobschedules/7"), (get.Method, get.Route));
+        Assert.Equal((HttpMethod.Delete, "api/process/jobschedules/7"), (delete.Method, delete.Route));
+        Assert.Equal("api/process/jobtypes/2/jobs", jobs.Route);
     }
 
     [Fact]

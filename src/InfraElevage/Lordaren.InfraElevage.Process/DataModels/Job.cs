@@ -146,7 +146,7 @@ public sealed class Job : GallaTor.Domain.DataModels.DataModel<JobId, Job>
         {
             // Le job n'a pas encore démarré
             // On vérifie que l'on veut avorter (le seul code de fin permis dans ce cas)
-            if (jobResultCode != JobResultCode.Aborted)
+            if (jobResultCode != JobResultCode.Stopped)
                 throw new InvalidOperationException("Le job ne peut pas être arrêté car il n'a pas encore été démarré.");
 
             StartTime = dtNow;
@@ -171,7 +171,7 @@ public sealed class Job : GallaTor.Domain.DataModels.DataModel<JobId, Job>
     /// <param name="userName">Nom de l'utilisateur ayant interrompu le job.</param>
     public void Abort(string userName)
     {
-        Finish(JobResultCode.Aborted, $"Le job a été {{0}} par l'utilisateur '{userName}'.");
+        Finish(JobResultCode.Stopped, $"Le job a été {{0}} par l'utilisateur '{userName}'.");
     }
 
     #region Internal
@@ -207,7 +207,7 @@ public sealed class Job : GallaTor.Domain.DataModels.DataModel<JobId, Job>
             startRunnerId = new(poco.StartRunnerId);
 
         JobTypeId = new(poco.JobTypeId);
-        UserCreation = new(poco.UserCreation);
+        UserCreation = poco.UserCreation is null ? null : new UserId(poco.UserCreation);
         DtCreation = poco.DtCreation;
         LogLevel = (LogLevel)poco.LogLevel;
         Options = poco.Options;
