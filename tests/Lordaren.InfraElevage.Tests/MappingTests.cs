@@ -109,7 +109,7 @@ public class MappingTests
             Start, runnerId, Start.AddMinutes(5), JobResultCode.Success, "Fini", "Import", 10, "jdupont");
 
         var view = RoundTrip(new JobViewProfile(), response);
-        var job = new JobProfile2().MapBack(view);
+        var job = new JobProfileView().MapBack(view);
 
         Assert.Equal(("Import", 10, "jdupont"), (view.JobTypeName, view.JobTypePriority, view.UserCreationLogin));
         Assert.Equal((view.Id, Start, new JobRunnerId(runnerId), Start.AddMinutes(5)), (job.Id, job.StartTime, job.StartRunnerId, job.EndTime));
@@ -123,11 +123,11 @@ public class MappingTests
         var jobType = JobType.Create(new JobTypeId(4), 10, "Import", "Import des cheptels");
 
         Assert.Equal(new JobScheduleCreateRequest(true, 2, LogLevel.Warning, "{}", "ok", "ko", "0", "30", "2", "*", "*", "?", "Nuit"),
-            new JobScheduleProfile2().Map(schedule));
+            new JobScheduleProfileCrRq().Map(schedule));
         Assert.Equal(new JobScheduleUpdateRequest(LogLevel.Warning, "{}", "ok", "ko", "0", "30", "2", "*", "*", "?", "Nuit"),
-            new JobScheduleProfile3().Map(schedule));
+            new JobScheduleProfileUpRq().Map(schedule));
         Assert.Equal(new JobTypeResponse(4, 10, "Import", "Import des cheptels"), new JobTypeProfile().Map(jobType));
-        Assert.Equal(new JobTypeRequest(10, "Import", "Import des cheptels"), new JobTypeProfile2().Map(jobType));
+        Assert.Equal(new JobTypeRequest(10, "Import", "Import des cheptels"), new JobTypeProfileRq().Map(jobType));
         Assert.Equal(new JobFinishRequest(JobResultCode.Error, "Échec"), new JobResultProfile().Map(new JobResult(JobResultCode.Error, "Échec")));
     }
 }

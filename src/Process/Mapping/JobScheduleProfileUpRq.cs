@@ -4,9 +4,9 @@ using Lordaren.InfraElevage.Process.Entities;
 
 namespace Lordaren.InfraElevage.Process.Mapping;
 
-public sealed class JobScheduleProfile3 : MappingProfile<JobSchedule, JobScheduleUpdateRequest>
+public sealed class JobScheduleProfileUpRq : MappingProfile<JobSchedule, JobScheduleUpdateRequest>
 {
-    public JobScheduleProfile3()
+    public JobScheduleProfileUpRq()
         : base(ProfileMode.MapOnly)
     { }
 

@@ -4,9 +4,9 @@ using Lordaren.InfraElevage.Process.Entities;
 
 namespace Lordaren.InfraElevage.Process.Mapping;
 
-public sealed class JobScheduleProfile2 : MappingProfile<JobSchedule, JobScheduleCreateRequest>
+public sealed class JobScheduleProfileCrRq : MappingProfile<JobSchedule, JobScheduleCreateRequest>
 {
-    public JobScheduleProfile2()
+    public JobScheduleProfileCrRq()
         : base(ProfileMode.MapOnly)
     { }
 

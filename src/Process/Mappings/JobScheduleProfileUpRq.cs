@@ -7,13 +7,13 @@ namespace Lordaren.InfraElevage.Process.Mappings;
 /// <summary>
 /// Profil de mapping pour le DataModel <see cref="JobSchedule"/>.
 /// </summary>
-public sealed class JobScheduleProfile2 
-    : MappingProfile<JobSchedule, JobScheduleCreateRequest>
+public sealed class JobScheduleProfileUpRq 
+    : MappingProfile<JobSchedule, JobScheduleUpdateRequest>
 {
     /// <summary>
     /// Constructeur.
     /// </summary>
-    public JobScheduleProfile2()
+    public JobScheduleProfileUpRq()
         : base(ProfileMode.TwoWayInversedMapping)
     {
     }
@@ -24,11 +24,9 @@ public sealed class JobScheduleProfile2
     /// <param name="mapper">Instance du mapper</param>
     /// <param name="src">Source à mapper</param>
     /// <returns>Valeur mappée</returns>
-    protected override JobScheduleCreateRequest ProcessMap(IMapper mapper, JobSchedule src)
+    protected override JobScheduleUpdateRequest ProcessMap(IMapper mapper, JobSchedule src)
     {
-        return new JobScheduleCreateRequest(
-            src.Active,
-            src.JobTypeId.JtId,
+        return new JobScheduleUpdateRequest(
             src.LogLevel,
             src.Options,
             src.MailIfSuccess,

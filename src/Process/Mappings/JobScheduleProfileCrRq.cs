@@ -7,13 +7,13 @@ namespace Lordaren.InfraElevage.Process.Mappings;
 /// <summary>
 /// Profil de mapping pour le DataModel <see cref="JobSchedule"/>.
 /// </summary>
-public sealed class JobScheduleProfile3 
-    : MappingProfile<JobSchedule, JobScheduleUpdateRequest>
+public sealed class JobScheduleProfileCrRq 
+    : MappingProfile<JobSchedule, JobScheduleCreateRequest>
 {
     /// <summary>
     /// Constructeur.
     /// </summary>
-    public JobScheduleProfile3()
+    public JobScheduleProfileCrRq()
         : base(ProfileMode.TwoWayInversedMapping)
     {
     }
@@ -24,9 +24,11 @@ public sealed class JobScheduleProfile3
     /// <param name="mapper">Instance du mapper</param>
     /// <param name="src">Source à mapper</param>
     /// <returns>Valeur mappée</returns>
-    protected override JobScheduleUpdateRequest ProcessMap(IMapper mapper, JobSchedule src)
+    protected override JobScheduleCreateRequest ProcessMap(IMapper mapper, JobSchedule src)
     {
-        return new JobScheduleUpdateRequest(
+        return new JobScheduleCreateRequest(
+            src.Active,
+            src.JobTypeId.JtId,
             src.LogLevel,
             src.Options,
             src.MailIfSuccess,

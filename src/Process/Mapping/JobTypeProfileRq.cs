@@ -4,9 +4,9 @@ using Lordaren.InfraElevage.Process.Entities;
 
 namespace Lordaren.InfraElevage.Process.Mapping;
 
-public sealed class JobTypeProfile2 : MappingProfile<JobType, JobTypeRequest>
+public sealed class JobTypeProfileRq : MappingProfile<JobType, JobTypeRequest>
 {
-    public JobTypeProfile2()
+    public JobTypeProfileRq()
         : base(ProfileMode.MapOnly)
     { }
 

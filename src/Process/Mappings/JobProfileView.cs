@@ -6,13 +6,13 @@ namespace Lordaren.InfraElevage.Process.Mappings;
 /// <summary>
 /// Profil de mapping pour le DataModel <see cref="Job"/>.
 /// </summary>
-public sealed class JobProfile2 
+public sealed class JobProfileView 
     : MappingProfile<Job, JobView>
 {
     /// <summary>
     /// Constructeur.
     /// </summary>
-    public JobProfile2()
+    public JobProfileView()
         : base(ProfileMode.OneWayInversedMapping)
     {
     }

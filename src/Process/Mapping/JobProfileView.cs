@@ -3,9 +3,9 @@ using Lordaren.InfraElevage.Process.Entities;
 
 namespace Lordaren.InfraElevage.Process.Mapping;
 
-public sealed class JobProfile2 : MappingProfile<Job, JobView>
+public sealed class JobProfileView : MappingProfile<Job, JobView>
 {
-    public JobProfile2()
+    public JobProfileView()
         : base(ProfileMode.BackOnly)
     { }
 

@@ -7,13 +7,13 @@ namespace Lordaren.InfraElevage.Process.Mappings;
 /// <summary>
 /// Profil de mapping pour le DataModel <see cref="JobType"/>.
 /// </summary>
-public sealed class JobTypeProfile2
+public sealed class JobTypeProfileRq
     : MappingProfile<JobType, JobTypeRequest>
 {
     /// <summary>
     /// Constructeur.
     /// </summary>
-    public JobTypeProfile2()
+    public JobTypeProfileRq()
         : base(ProfileMode.TwoWayInversedMapping)
     {
     }
