@@ -9,14 +9,14 @@ public sealed class ElementApiCallBuilder(string baseRoute) : BaseApiCallBuilder
 {
     public ResponseApiCall<ElementResponse> GetAll()
     {
-        var apiCall = NewResponseCall(HttpMethod.Get, 1);
+        var apiCall = NewResponseCall(HttpMethod.Get, Api.V1);
 
         return apiCall;
     }
 
     public ResponseApiCall<ElementResponse> GetById(ElementId elementId)
     {
-        var apiCall = NewResponseCall(HttpMethod.Get, 1);
+        var apiCall = NewResponseCall(HttpMethod.Get, Api.V1);
         apiCall.AddPath(elementId.ToString());
 
         return apiCall;
@@ -24,14 +24,14 @@ public sealed class ElementApiCallBuilder(string baseRoute) : BaseApiCallBuilder
 
     public FullApiCall<ElementCreateRequest, ElementResponse> Create(ElementCreateRequest data)
     {
-        var apiCall = NewFullCall(HttpMethod.Post, 1, data);
+        var apiCall = NewFullCall(HttpMethod.Post, Api.V1, data);
 
         return apiCall;
     }
 
     public FullApiCall<ElementUpdateRequest, ElementResponse> Update(ElementId elementId, ElementUpdateRequest data)
     {
-        var apiCall = NewFullCall(HttpMethod.Patch, 1, data);
+        var apiCall = NewFullCall(HttpMethod.Patch, Api.V1, data);
         apiCall.AddPath(elementId.ToString());
 
         return apiCall;
@@ -39,7 +39,7 @@ public sealed class ElementApiCallBuilder(string baseRoute) : BaseApiCallBuilder
 
     public EmptyApiCall DeleteById(ElementId elementId)
     {
-        var apiCall = NewEmptyCall(HttpMethod.Delete, 1);
+        var apiCall = NewEmptyCall(HttpMethod.Delete, Api.V1);
         apiCall.AddPath(elementId.ToString());
 
         return apiCall;

@@ -9,14 +9,14 @@ public sealed class InstructionApiCallBuilder(string baseRoute) : BaseApiCallBui
 {
     public ResponseApiCall<InstructionResponse> GetAll()
     {
-        var apiCall = NewResponseCall(HttpMethod.Get, 1);
+        var apiCall = NewResponseCall(HttpMethod.Get, Api.V1);
 
         return apiCall;
     }
 
     public ResponseApiCall<InstructionResponse> GetById(InstructionId instructionId)
     {
-        var apiCall = NewResponseCall(HttpMethod.Get, 1);
+        var apiCall = NewResponseCall(HttpMethod.Get, Api.V1);
         apiCall.AddPath(instructionId.ToString());
 
         return apiCall;
@@ -24,14 +24,14 @@ public sealed class InstructionApiCallBuilder(string baseRoute) : BaseApiCallBui
 
     public FullApiCall<InstructionCreateRequest, InstructionResponse> Create(InstructionCreateRequest data)
     {
-        var apiCall = NewFullCall(HttpMethod.Post, 1, data);
+        var apiCall = NewFullCall(HttpMethod.Post, Api.V1, data);
 
         return apiCall;
     }
 
     public FullApiCall<InstructionUpdateRequest, InstructionResponse> Update(InstructionId instructionId, InstructionUpdateRequest data)
     {
-        var apiCall = NewFullCall(HttpMethod.Patch, 1, data);
+        var apiCall = NewFullCall(HttpMethod.Patch, Api.V1, data);
         apiCall.AddPath(instructionId.ToString());
 
         return apiCall;
@@ -39,7 +39,7 @@ public sealed class InstructionApiCallBuilder(string baseRoute) : BaseApiCallBui
 
     public EmptyApiCall DeleteById(InstructionId instructionId)
     {
-        var apiCall = NewEmptyCall(HttpMethod.Delete, 1);
+        var apiCall = NewEmptyCall(HttpMethod.Delete, Api.V1);
         apiCall.AddPath(instructionId.ToString());
 
         return apiCall;

@@ -11,11 +11,11 @@ public sealed class JobScheduleApiCallBuilder : BaseApiCallBuilder
     {
     }
 
-    public ResponseApiCall<JobScheduleResponse> GetAll() => NewResponseCall<JobScheduleResponse>(HttpMethod.Get, 1);
+    public ResponseApiCall<JobScheduleResponse> GetAll() => NewResponseCall<JobScheduleResponse>(HttpMethod.Get, Api.V1);
 
     public ResponseApiCall<JobScheduleResponse> GetAll(bool active)
     {
-        var apiCall = NewResponseCall<JobScheduleResponse>(HttpMethod.Get, 1);
+        var apiCall = NewResponseCall<JobScheduleResponse>(HttpMethod.Get, Api.V1);
         apiCall.AddParam("active", active);
         return apiCall;
     }
@@ -23,19 +23,19 @@ public sealed class JobScheduleApiCallBuilder : BaseApiCallBuilder
     public ResponseApiCall<JobScheduleResponse> GetById(JobScheduleId id)
     {
         var url = id.ToString();
-        var apiCall = NewResponseCall<JobScheduleResponse>(HttpMethod.Get, 1);
+        var apiCall = NewResponseCall<JobScheduleResponse>(HttpMethod.Get, Api.V1);
         apiCall.AddPath(url);
         return apiCall;
     }
 
     public FullApiCall<JobScheduleCreateRequest, JobScheduleResponse> Create(JobScheduleCreateRequest data) =>
-        NewFullCall<JobScheduleCreateRequest, JobScheduleResponse>(HttpMethod.Post, 1, data);
+        NewFullCall<JobScheduleCreateRequest, JobScheduleResponse>(HttpMethod.Post, Api.V1, data);
 
     public FullApiCall<JobScheduleUpdateRequest, JobScheduleResponse> Update(
         JobScheduleId id, JobScheduleUpdateRequest data)
     {
         var url = id.ToString();
-        var apiCall = NewFullCall<JobScheduleUpdateRequest, JobScheduleResponse>(HttpMethod.Patch, 1, data);
+        var apiCall = NewFullCall<JobScheduleUpdateRequest, JobScheduleResponse>(HttpMethod.Patch, Api.V1, data);
         apiCall.AddPath(url);
         return apiCall;
     }
@@ -43,7 +43,7 @@ public sealed class JobScheduleApiCallBuilder : BaseApiCallBuilder
     public ResponseApiCall<JobScheduleResponse> Enable(JobScheduleId id)
     {
         var url = $"{id}/enable";
-        var apiCall = NewResponseCall<JobScheduleResponse>(HttpMethod.Patch, 1);
+        var apiCall = NewResponseCall<JobScheduleResponse>(HttpMethod.Patch, Api.V1);
         apiCall.AddPath(url);
         return apiCall;
     }
@@ -51,7 +51,7 @@ public sealed class JobScheduleApiCallBuilder : BaseApiCallBuilder
     public ResponseApiCall<JobScheduleResponse> Disable(JobScheduleId id)
     {
         var url = $"{id}/disable";
-        var apiCall = NewResponseCall<JobScheduleResponse>(HttpMethod.Patch, 1);
+        var apiCall = NewResponseCall<JobScheduleResponse>(HttpMethod.Patch, Api.V1);
         apiCall.AddPath(url);
         return apiCall;
     }
@@ -59,7 +59,7 @@ public sealed class JobScheduleApiCallBuilder : BaseApiCallBuilder
     public EmptyApiCall DeleteById(JobScheduleId id)
     {
         var url = id.ToString();
-        var apiCall = NewEmptyCall(HttpMethod.Delete, 1);
+        var apiCall = NewEmptyCall(HttpMethod.Delete, Api.V1);
         apiCall.AddPath(url);
         return apiCall;
     }

@@ -21,7 +21,7 @@ public sealed class AppFileApiCallBuilder : BaseApiCallBuilder
     /// </remarks>
     public ResponseApiCall<FileResult> GetById(AppFileId id)
     {
-        var api = NewResponseCall<FileResult>(HttpMethod.Get, 1);
+        var api = NewResponseCall<FileResult>(HttpMethod.Get, Api.V1);
         api.AddPath(id.ToString());
         return api;
     }

@@ -22,7 +22,7 @@ public sealed class AppVersionApiCallBuilder : BaseApiCallBuilder
     /// </remarks>
     public ResponseApiCall<AppVersionResponse> GetById(AppVersionId id)
     {
-        var api = NewResponseCall<AppVersionResponse>(HttpMethod.Get, 1);
+        var api = NewResponseCall<AppVersionResponse>(HttpMethod.Get, Api.V1);
         api.AddPath(id.ToString());
         return api;
     }
@@ -38,7 +38,7 @@ public sealed class AppVersionApiCallBuilder : BaseApiCallBuilder
     /// </remarks>
     public ResponseApiCall<AppVersionResponse> GetLatest(ApplicationId applicationId, bool releaseOnly)
     {
-        var api = NewResponseCall<AppVersionResponse>(HttpMethod.Get, 1);
+        var api = NewResponseCall<AppVersionResponse>(HttpMethod.Get, Api.V1);
         api.AddPath(applicationId.ToString());
         api.AddParam("releaseOnly", releaseOnly);
         return api;
@@ -57,7 +57,7 @@ public sealed class AppVersionApiCallBuilder : BaseApiCallBuilder
     /// </remarks>
     public FullApiCall<AppVersionRegisterRequest, AppVersionResponse> Create(AppVersionRegisterRequest data)
     {
-        var api = NewFullCall<AppVersionRegisterRequest, AppVersionResponse>(HttpMethod.Post, 1, data);
+        var api = NewFullCall<AppVersionRegisterRequest, AppVersionResponse>(HttpMethod.Post, Api.V1, data);
         return api;
     }
 
@@ -69,7 +69,7 @@ public sealed class AppVersionApiCallBuilder : BaseApiCallBuilder
     /// </remarks>
     public ResponseApiCall<AppVersionResponse> Enable(AppVersionId id)
     {
-        var api = NewResponseCall<AppVersionResponse>(HttpMethod.Patch, 1);
+        var api = NewResponseCall<AppVersionResponse>(HttpMethod.Patch, Api.V1);
         api.AddPath($"{id}/enable");
         return api;
     }
@@ -82,7 +82,7 @@ public sealed class AppVersionApiCallBuilder : BaseApiCallBuilder
     /// </remarks>
     public ResponseApiCall<AppVersionResponse> Disable(AppVersionId id)
     {
-        var api = NewResponseCall<AppVersionResponse>(HttpMethod.Patch, 1);
+        var api = NewResponseCall<AppVersionResponse>(HttpMethod.Patch, Api.V1);
         api.AddPath($"{id}/disable");
         return api;
     }
@@ -98,7 +98,7 @@ public sealed class AppVersionApiCallBuilder : BaseApiCallBuilder
     /// </remarks>
     public EmptyApiCall DeleteById(AppVersionId id)
     {
-        var api = NewEmptyCall(HttpMethod.Delete, 1);
+        var api = NewEmptyCall(HttpMethod.Delete, Api.V1);
         api.AddPath(id.ToString());
         return api;
     }

@@ -27,7 +27,7 @@ public sealed class UpdateApiCallBuilder : BaseApiCallBuilder
     /// </remarks>
     public FullApiCall<UpdateCheckRequest, UpdateCheckResponse> Check(UpdateCheckRequest payload)
     {
-        var api = NewFullCall<UpdateCheckRequest, UpdateCheckResponse>(HttpMethod.Post, 1, payload);
+        var api = NewFullCall<UpdateCheckRequest, UpdateCheckResponse>(HttpMethod.Post, Api.V1, payload);
         api.AddPath("check");
         api.SetAnonymous();
         return api;
