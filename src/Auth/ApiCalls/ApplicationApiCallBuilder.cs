@@ -13,9 +13,7 @@ public sealed class ApplicationApiCallBuilder : BaseApiCallBuilder<ApplicationRe
 
     public ResponseApiCall<ApplicationResponse> GetAll()
     {
-        ResponseApiCall<ApplicationResponse> call = NewResponseCall( HttpMethod.Get );
-
-        return call;
+        return NewResponseCall( HttpMethod.Get );
     }
 
     public ResponseApiCall<ApplicationResponse> GetById( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId )
@@ -28,9 +26,7 @@ public sealed class ApplicationApiCallBuilder : BaseApiCallBuilder<ApplicationRe
 
     public FullApiCall<ApplicationRequest, ApplicationResponse> Create( ApplicationRequest data )
     {
-        FullApiCall<ApplicationRequest, ApplicationResponse> call = NewFullCall<ApplicationRequest>( HttpMethod.Post, data );
-
-        return call;
+        return NewFullCall<ApplicationRequest>( HttpMethod.Post, data );
     }
 
     public FullApiCall<ApplicationRequest, ApplicationResponse> Update( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId, ApplicationRequest data )

@@ -13,9 +13,7 @@ public sealed class PermissionApiCallBuilder : BaseApiCallBuilder<PermissionResp
 
     public ResponseApiCall<PermissionResponse> GetAll()
     {
-        ResponseApiCall<PermissionResponse> call = NewResponseCall( HttpMethod.Get );
-
-        return call;
+        return NewResponseCall( HttpMethod.Get );
     }
 
     public ResponseApiCall<PermissionResponse> GetById( GallaTor.Domain.Authorization.StrongIds.PermissionId permissionId )
@@ -28,9 +26,7 @@ public sealed class PermissionApiCallBuilder : BaseApiCallBuilder<PermissionResp
 
     public FullApiCall<CreatePermissionRequest, PermissionResponse> Create( CreatePermissionRequest data )
     {
-        FullApiCall<CreatePermissionRequest, PermissionResponse> call = NewFullCall<CreatePermissionRequest>( HttpMethod.Post, data );
-
-        return call;
+        return NewFullCall<CreatePermissionRequest>( HttpMethod.Post, data );
     }
 
     public FullApiCall<UpdatePermissionRequest, PermissionResponse> Update( GallaTor.Domain.Authorization.StrongIds.PermissionId permissionId, UpdatePermissionRequest data )

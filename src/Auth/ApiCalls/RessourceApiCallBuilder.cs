@@ -13,9 +13,7 @@ public sealed class RessourceApiCallBuilder : BaseApiCallBuilder<RessourceRespon
 
     public ResponseApiCall<RessourceResponse> GetAll()
     {
-        ResponseApiCall<RessourceResponse> call = NewResponseCall( HttpMethod.Get );
-
-        return call;
+        return NewResponseCall( HttpMethod.Get );
     }
 
     public ResponseApiCall<RessourceResponse> GetAllByApplication( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId )
@@ -36,9 +34,7 @@ public sealed class RessourceApiCallBuilder : BaseApiCallBuilder<RessourceRespon
 
     public FullApiCall<RessourceRequest, RessourceResponse> Create( RessourceRequest data )
     {
-        FullApiCall<RessourceRequest, RessourceResponse> call = NewFullCall<RessourceRequest>( HttpMethod.Post, data );
-
-        return call;
+        return NewFullCall<RessourceRequest>( HttpMethod.Post, data );
     }
     
     public FullApiCall<RessourceRequest, RessourceResponse> Update( GallaTor.Domain.Authorization.StrongIds.RessourceId ressourceId, RessourceRequest data )

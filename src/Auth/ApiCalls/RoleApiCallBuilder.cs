@@ -13,9 +13,7 @@ public sealed class RoleApiCallBuilder : BaseApiCallBuilder<RoleResponse>
 
     public ResponseApiCall<RoleResponse> GetAll()
     {
-        ResponseApiCall<RoleResponse> call = NewResponseCall( HttpMethod.Get );
-
-        return call;
+        return NewResponseCall( HttpMethod.Get );
     }
     
     public ResponseApiCall<RoleResponse> GetAllByApplication( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId )
@@ -36,9 +34,7 @@ public sealed class RoleApiCallBuilder : BaseApiCallBuilder<RoleResponse>
 
     public FullApiCall<RoleRequest, RoleResponse> Create( RoleRequest data )
     {
-        FullApiCall<RoleRequest, RoleResponse> call = NewFullCall<RoleRequest>( HttpMethod.Post, data );
-
-        return call;
+        return NewFullCall<RoleRequest>( HttpMethod.Post, data );
     }
 
     public FullApiCall<RoleRequest, RoleResponse> Update( GallaTor.Domain.Authorization.StrongIds.RoleId roleId, RoleRequest data )

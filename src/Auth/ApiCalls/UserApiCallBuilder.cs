@@ -14,9 +14,7 @@ public sealed class UserApiCallBuilder : BaseApiCallBuilder<UserResponse>
 
     public ResponseApiCall<UserResponse> GetAll()
     {
-        ResponseApiCall<UserResponse> call = NewResponseCall( HttpMethod.Get );
-
-        return call;
+        return NewResponseCall( HttpMethod.Get );
     }
 
     public ResponseApiCall<UserResponse> GetById( GallaTor.Domain.Authorization.StrongIds.UserId userId )
@@ -29,9 +27,7 @@ public sealed class UserApiCallBuilder : BaseApiCallBuilder<UserResponse>
 
     public FullApiCall<CreateUserRequest, UserResponse> Create( CreateUserRequest data )
     {
-        FullApiCall<CreateUserRequest, UserResponse> call = NewFullCall<CreateUserRequest>( HttpMethod.Post, data );
-
-        return call;
+        return NewFullCall<CreateUserRequest>( HttpMethod.Post, data );
     }
 
     public FullApiCall<UpdateUserRequest, UserResponse> Update( GallaTor.Domain.Authorization.StrongIds.UserId userId, UpdateUserRequest data )

@@ -9,9 +9,7 @@ public sealed class ElementApiCallBuilder(string baseRoute) : BaseApiCallBuilder
 {
     public ResponseApiCall<ElementResponse> GetAll()
     {
-        var apiCall = NewResponseCall(HttpMethod.Get, Api.V1);
-
-        return apiCall;
+        return NewResponseCall(HttpMethod.Get, Api.V1);
     }
 
     public ResponseApiCall<ElementResponse> GetById(ElementId elementId)
@@ -24,9 +22,7 @@ public sealed class ElementApiCallBuilder(string baseRoute) : BaseApiCallBuilder
 
     public FullApiCall<ElementCreateRequest, ElementResponse> Create(ElementCreateRequest data)
     {
-        var apiCall = NewFullCall(HttpMethod.Post, Api.V1, data);
-
-        return apiCall;
+        return NewFullCall(HttpMethod.Post, Api.V1, data);
     }
 
     public FullApiCall<ElementUpdateRequest, ElementResponse> Update(ElementId elementId, ElementUpdateRequest data)

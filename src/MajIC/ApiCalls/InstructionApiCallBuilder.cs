@@ -9,9 +9,7 @@ public sealed class InstructionApiCallBuilder(string baseRoute) : BaseApiCallBui
 {
     public ResponseApiCall<InstructionResponse> GetAll()
     {
-        var apiCall = NewResponseCall(HttpMethod.Get, Api.V1);
-
-        return apiCall;
+        return NewResponseCall(HttpMethod.Get, Api.V1);
     }
 
     public ResponseApiCall<InstructionResponse> GetById(InstructionId instructionId)
@@ -24,9 +22,7 @@ public sealed class InstructionApiCallBuilder(string baseRoute) : BaseApiCallBui
 
     public FullApiCall<InstructionCreateRequest, InstructionResponse> Create(InstructionCreateRequest data)
     {
-        var apiCall = NewFullCall(HttpMethod.Post, Api.V1, data);
-
-        return apiCall;
+        return NewFullCall(HttpMethod.Post, Api.V1, data);
     }
 
     public FullApiCall<InstructionUpdateRequest, InstructionResponse> Update(InstructionId instructionId, InstructionUpdateRequest data)

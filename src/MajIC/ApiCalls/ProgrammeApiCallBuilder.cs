@@ -14,9 +14,7 @@ public sealed class ProgrammeApiCallBuilder : BaseApiCallBuilder<ProgrammeRespon
 
     public ResponseApiCall<ProgrammeResponse> GetAll()
     {
-        ResponseApiCall<ProgrammeResponse> call = NewResponseCall( HttpMethod.Get );
-
-        return call;
+        return NewResponseCall( HttpMethod.Get );
     }
 
     public ResponseApiCall<ProgrammeResponse> GetById( ProgrammeId programmeId )

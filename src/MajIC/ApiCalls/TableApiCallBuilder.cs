@@ -14,9 +14,7 @@ public sealed class TableApiCallBuilder : BaseApiCallBuilder<TableResponse>
 
     public ResponseApiCall<TableResponse> GetAll()
     {
-        ResponseApiCall<TableResponse> call = NewResponseCall( HttpMethod.Get );
-
-        return call;
+        return NewResponseCall( HttpMethod.Get );
     }
     
     public ResponseApiCall<TableResponse> GetById( TableId tableId )
@@ -29,9 +27,7 @@ public sealed class TableApiCallBuilder : BaseApiCallBuilder<TableResponse>
 
     public FullApiCall<TableCreateRequest, TableResponse> Create( TableCreateRequest data )
     {
-        FullApiCall<TableCreateRequest, TableResponse> call = NewFullCall<TableCreateRequest>( HttpMethod.Post, data );
-
-        return call;
+        return NewFullCall<TableCreateRequest>( HttpMethod.Post, data );
     }
 
     public FullApiCall<TableUpdateRequest, TableResponse> Update( TableId tableId, TableUpdateRequest data )

@@ -46,14 +46,12 @@ public sealed class Element : EntityUserTracking<ElementId, Element>
     public string? BDProcedureFin { get; private set; }
     public static Element CreateTitre(string titre, byte numColonne, byte numLigne)
     {
-        var e = new Element(TypePanel.Titre, titre, numColonne, numLigne, null, null, null, null, null, null);
-        return e;
+        return new Element(TypePanel.Titre, titre, numColonne, numLigne, null, null, null, null, null, null);
     }
     public static Element CreateElement(string titre, byte numColonne, byte numLigne,
                                         string? description, string? procDebut, string? procFin, ModeRechargement modeRechargement, string? bdProcDebut, string? bdProcFin)
     {
-        var e = new Element(TypePanel.Fichier, titre, numColonne, numLigne, description, procDebut, procFin, modeRechargement, bdProcDebut, bdProcFin);
-        return e;
+        return new Element(TypePanel.Fichier, titre, numColonne, numLigne, description, procDebut, procFin, modeRechargement, bdProcDebut, bdProcFin);
     }
 
     public void UpdatePosition(byte numColonne, byte numLigne)
@@ -103,7 +101,6 @@ public sealed class Element : EntityUserTracking<ElementId, Element>
         BDProcedureDebut = poco.BDProcDebut;
         BDProcedureFin = poco.BDProcFin;
         PopulateUserTrackingFromDb(poco);
-        var id = new ElementId(poco.Id);
-        return id;
+        return new ElementId(poco.Id);
     }
 }

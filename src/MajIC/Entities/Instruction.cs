@@ -52,9 +52,7 @@ public sealed class Instruction : EntityUserTracking<InstructionId, Instruction>
             departement = null;
         }
 
-        var ret = new Instruction(tableId, dbConnexion, sqlText, ordre, avecDepartement, departement, timeOut);
-
-        return ret;
+        return new Instruction(tableId, dbConnexion, sqlText, ordre, avecDepartement, departement, timeOut);
     }
 
     public void UpdateParametrage(ConnexionRechargement dbConnexion, string sqlText, byte ordre, bool avecDepartement, string? departement, int timeOut)

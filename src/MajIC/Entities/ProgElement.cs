@@ -12,8 +12,7 @@ public sealed class ProgElement : EntityUserTracking<ProgElementId, ProgElement>
 
 	public static ProgElement Create(ProgrammeId progId, ElementId elemId)
 	{
-		var e = new ProgElement(new ProgElementId(progId, elemId));
-		return e;
+		return new ProgElement(new ProgElementId(progId, elemId));
 	}
 
 	protected override ProgElementId PopulateFromDb(dynamic poco, string typeName)

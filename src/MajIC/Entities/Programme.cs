@@ -15,8 +15,7 @@ public sealed class Programme : EntityUserTracking<ProgrammeId, Programme>
 
 	public static Programme Create(ProgrammeId progId, string description)
 	{
-		var e = new Programme(progId, description);
-		return e;
+		return new Programme(progId, description);
 	}
 
 	public void Update(string description) =>

@@ -44,9 +44,7 @@ public sealed class Table : EntityUserTracking<TableId, Table>
 
     public static Table Create(ElementId elementId, string titreTable, string procDebut, string procChargement, string sqlEffacement, string nomTableLocale, string procFin, ModeEffacement modeEffacement, string bdLocale)
     {
-        var entity = new Table(elementId, titreTable, procDebut, procChargement, sqlEffacement, nomTableLocale, procFin, modeEffacement, bdLocale);
-
-        return entity;
+        return new Table(elementId, titreTable, procDebut, procChargement, sqlEffacement, nomTableLocale, procFin, modeEffacement, bdLocale);
     }
 
     public void UpdateParametrage(string titreTable, string procDebut, string procChargement, string condEffacement, string nomTableLocale, string procFin, ModeEffacement modeEffacement, string bdLocale)

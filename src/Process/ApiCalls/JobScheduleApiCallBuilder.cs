@@ -22,9 +22,8 @@ public sealed class JobScheduleApiCallBuilder : BaseApiCallBuilder
 
     public ResponseApiCall<JobScheduleResponse> GetById(JobScheduleId id)
     {
-        var url = id.ToString();
         var apiCall = NewResponseCall<JobScheduleResponse>(HttpMethod.Get, Api.V1);
-        apiCall.AddPath(url);
+        apiCall.AddPath(id.ToString());
         return apiCall;
     }
 
@@ -34,33 +33,29 @@ public sealed class JobScheduleApiCallBuilder : BaseApiCallBuilder
     public FullApiCall<JobScheduleUpdateRequest, JobScheduleResponse> Update(
         JobScheduleId id, JobScheduleUpdateRequest data)
     {
-        var url = id.ToString();
         var apiCall = NewFullCall<JobScheduleUpdateRequest, JobScheduleResponse>(HttpMethod.Patch, Api.V1, data);
-        apiCall.AddPath(url);
+        apiCall.AddPath(id.ToString());
         return apiCall;
     }
 
     public ResponseApiCall<JobScheduleResponse> Enable(JobScheduleId id)
     {
-        var url = $"{id}/enable";
         var apiCall = NewResponseCall<JobScheduleResponse>(HttpMethod.Patch, Api.V1);
-        apiCall.AddPath(url);
+        apiCall.AddPath($"{id}/enable");
         return apiCall;
     }
 
     public ResponseApiCall<JobScheduleResponse> Disable(JobScheduleId id)
     {
-        var url = $"{id}/disable";
         var apiCall = NewResponseCall<JobScheduleResponse>(HttpMethod.Patch, Api.V1);
-        apiCall.AddPath(url);
+        apiCall.AddPath($"{id}/disable");
         return apiCall;
     }
     
     public EmptyApiCall DeleteById(JobScheduleId id)
     {
-        var url = id.ToString();
         var apiCall = NewEmptyCall(HttpMethod.Delete, Api.V1);
-        apiCall.AddPath(url);
+        apiCall.AddPath(id.ToString());
         return apiCall;
     }
 }

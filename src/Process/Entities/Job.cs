@@ -59,8 +59,7 @@ public sealed class Job : Entity<JobId, Job>
         string mailIfSuccess,
         string mailIfFailure)
     {
-        var job = new Job(new JobId(Guid.NewGuid()), jobTypeId, userId, logLevel, options, mailIfSuccess, mailIfFailure);
-        return job;
+        return new Job(new JobId(Guid.NewGuid()), jobTypeId, userId, logLevel, options, mailIfSuccess, mailIfFailure);
     }
 
     public void Start(JobRunnerId runnerId)

@@ -159,21 +159,19 @@ public sealed class JobSchedule : EntityUserTracking<
                                      string cronDayOfWeek,
                                      string description)
     {
-        var entity = new JobSchedule(active,
-                                     jobTypeId,
-                                     logLevel,
-                                     options,
-                                     mailIfSuccess,
-                                     mailIfFailure,
-                                     cronSecond,
-                                     cronMinute,
-                                     cronHour,
-                                     cronDayOfMonth,
-                                     cronMonth,
-                                     cronDayOfWeek,
-                                     description);
-
-        return entity;
+        return new JobSchedule(active,
+                               jobTypeId,
+                               logLevel,
+                               options,
+                               mailIfSuccess,
+                               mailIfFailure,
+                               cronSecond,
+                               cronMinute,
+                               cronHour,
+                               cronDayOfMonth,
+                               cronMonth,
+                               cronDayOfWeek,
+                               description);
     }
 
     /// <summary>

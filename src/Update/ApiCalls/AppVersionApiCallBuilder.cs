@@ -57,8 +57,7 @@ public sealed class AppVersionApiCallBuilder : BaseApiCallBuilder
     /// </remarks>
     public FullApiCall<AppVersionRegisterRequest, AppVersionResponse> Create(AppVersionRegisterRequest data)
     {
-        var api = NewFullCall<AppVersionRegisterRequest, AppVersionResponse>(HttpMethod.Post, Api.V1, data);
-        return api;
+        return NewFullCall<AppVersionRegisterRequest, AppVersionResponse>(HttpMethod.Post, Api.V1, data);
     }
 
     /// <summary>
