@@ -1,4 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
+using GallaTor.Domain.Authorization.StrongIds;
 using GallaTor.Net.Http;
 using GallaTor.Authorization.DTOs;
 
@@ -16,7 +17,7 @@ public sealed class ApplicationApiCallBuilder : BaseApiCallBuilder<ApplicationRe
         return NewResponseCall( HttpMethod.Get );
     }
 
-    public ResponseApiCall<ApplicationResponse> GetById( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId )
+    public ResponseApiCall<ApplicationResponse> GetById( ApplicationId applicationId )
     {
         ResponseApiCall<ApplicationResponse> call = NewResponseCall( HttpMethod.Get );
         call.AddPath( applicationId.AppId.ToString() );
@@ -29,7 +30,7 @@ public sealed class ApplicationApiCallBuilder : BaseApiCallBuilder<ApplicationRe
         return NewFullCall<ApplicationRequest>( HttpMethod.Post, data );
     }
 
-    public FullApiCall<ApplicationRequest, ApplicationResponse> Update( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId, ApplicationRequest data )
+    public FullApiCall<ApplicationRequest, ApplicationResponse> Update( ApplicationId applicationId, ApplicationRequest data )
     {
         FullApiCall<ApplicationRequest, ApplicationResponse> call = NewFullCall<ApplicationRequest>( HttpMethod.Patch, data );
         call.AddPath( applicationId.AppId.ToString() );
@@ -37,7 +38,7 @@ public sealed class ApplicationApiCallBuilder : BaseApiCallBuilder<ApplicationRe
         return call;
     }
 
-    public EmptyApiCall DeleteById( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId )
+    public EmptyApiCall DeleteById( ApplicationId applicationId )
     {
         EmptyApiCall call = NewEmptyCall( HttpMethod.Delete );
         call.AddPath( applicationId.AppId.ToString() );

@@ -1,4 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
+using GallaTor.Domain.Authorization.StrongIds;
 using GallaTor.Net.Http;
 using GallaTor.Authorization.DTOs;
 
@@ -16,7 +17,7 @@ public sealed class PermissionApiCallBuilder : BaseApiCallBuilder<PermissionResp
         return NewResponseCall( HttpMethod.Get );
     }
 
-    public ResponseApiCall<PermissionResponse> GetById( GallaTor.Domain.Authorization.StrongIds.PermissionId permissionId )
+    public ResponseApiCall<PermissionResponse> GetById( PermissionId permissionId )
     {
         ResponseApiCall<PermissionResponse> call = NewResponseCall( HttpMethod.Get );
         call.AddPath( permissionId.PermId.ToString() );
@@ -29,7 +30,7 @@ public sealed class PermissionApiCallBuilder : BaseApiCallBuilder<PermissionResp
         return NewFullCall<CreatePermissionRequest>( HttpMethod.Post, data );
     }
 
-    public FullApiCall<UpdatePermissionRequest, PermissionResponse> Update( GallaTor.Domain.Authorization.StrongIds.PermissionId permissionId, UpdatePermissionRequest data )
+    public FullApiCall<UpdatePermissionRequest, PermissionResponse> Update( PermissionId permissionId, UpdatePermissionRequest data )
     {
         FullApiCall<UpdatePermissionRequest, PermissionResponse> call = NewFullCall<UpdatePermissionRequest>( HttpMethod.Patch, data );
         call.AddPath( permissionId.PermId.ToString() );
@@ -37,7 +38,7 @@ public sealed class PermissionApiCallBuilder : BaseApiCallBuilder<PermissionResp
         return call;
     }
 
-    public EmptyApiCall DeleteById( GallaTor.Domain.Authorization.StrongIds.PermissionId permissionId )
+    public EmptyApiCall DeleteById( PermissionId permissionId )
     {
         EmptyApiCall call = NewEmptyCall( HttpMethod.Delete );
         call.AddPath( permissionId.PermId.ToString() );
@@ -45,7 +46,7 @@ public sealed class PermissionApiCallBuilder : BaseApiCallBuilder<PermissionResp
         return call;
     }
 
-    public ResponseApiCall<PermissionResponse> GetAllByRole( GallaTor.Domain.Authorization.StrongIds.RoleId roleId )
+    public ResponseApiCall<PermissionResponse> GetAllByRole( RoleId roleId )
     {
         ResponseApiCall<PermissionResponse> call = NewResponseCall( HttpMethod.Get );
         call.AddPath( $"role/{roleId.RolId}" );
@@ -53,7 +54,7 @@ public sealed class PermissionApiCallBuilder : BaseApiCallBuilder<PermissionResp
         return call;
     }
 
-    public ResponseApiCall<PermissionResponse> GetAllByUserAndApp( GallaTor.Domain.Authorization.StrongIds.UserId userId, GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId )
+    public ResponseApiCall<PermissionResponse> GetAllByUserAndApp( UserId userId, ApplicationId applicationId )
     {
         ResponseApiCall<PermissionResponse> call = NewResponseCall( HttpMethod.Get );
         call.AddPath( $"user/{userId.UsrId}" );
@@ -62,7 +63,7 @@ public sealed class PermissionApiCallBuilder : BaseApiCallBuilder<PermissionResp
         return call;
     }
 
-    public ResponseApiCall<PermissionResponse> GetAllByRessource( GallaTor.Domain.Authorization.StrongIds.RessourceId ressourceId )
+    public ResponseApiCall<PermissionResponse> GetAllByRessource( RessourceId ressourceId )
     {
         ResponseApiCall<PermissionResponse> call = NewResponseCall( HttpMethod.Get );
         call.AddPath( $"ressource/{ressourceId.RessId}" );

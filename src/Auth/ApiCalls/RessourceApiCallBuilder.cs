@@ -1,4 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
+using GallaTor.Domain.Authorization.StrongIds;
 using GallaTor.Net.Http;
 using GallaTor.Authorization.DTOs;
 
@@ -16,7 +17,7 @@ public sealed class RessourceApiCallBuilder : BaseApiCallBuilder<RessourceRespon
         return NewResponseCall( HttpMethod.Get );
     }
 
-    public ResponseApiCall<RessourceResponse> GetAllByApplication( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId )
+    public ResponseApiCall<RessourceResponse> GetAllByApplication( ApplicationId applicationId )
     {
         ResponseApiCall<RessourceResponse> call = NewResponseCall( HttpMethod.Get );
         call.AddParam( "application", applicationId.AppId );
@@ -24,7 +25,7 @@ public sealed class RessourceApiCallBuilder : BaseApiCallBuilder<RessourceRespon
         return call;
     }
 
-    public ResponseApiCall<RessourceResponse> GetById( GallaTor.Domain.Authorization.StrongIds.RessourceId ressourceId )
+    public ResponseApiCall<RessourceResponse> GetById( RessourceId ressourceId )
     {
         ResponseApiCall<RessourceResponse> call = NewResponseCall( HttpMethod.Get );
         call.AddPath( ressourceId.RessId.ToString() );
@@ -37,7 +38,7 @@ public sealed class RessourceApiCallBuilder : BaseApiCallBuilder<RessourceRespon
         return NewFullCall<RessourceRequest>( HttpMethod.Post, data );
     }
     
-    public FullApiCall<RessourceRequest, RessourceResponse> Update( GallaTor.Domain.Authorization.StrongIds.RessourceId ressourceId, RessourceRequest data )
+    public FullApiCall<RessourceRequest, RessourceResponse> Update( RessourceId ressourceId, RessourceRequest data )
     {
         FullApiCall<RessourceRequest, RessourceResponse> call = NewFullCall<RessourceRequest>( HttpMethod.Patch, data );
         call.AddPath( ressourceId.RessId.ToString() );
@@ -45,7 +46,7 @@ public sealed class RessourceApiCallBuilder : BaseApiCallBuilder<RessourceRespon
         return call;
     }
 
-    public EmptyApiCall DeleteById( GallaTor.Domain.Authorization.StrongIds.RessourceId ressourceId )
+    public EmptyApiCall DeleteById( RessourceId ressourceId )
     {
         EmptyApiCall call = NewEmptyCall( HttpMethod.Delete );
         call.AddPath( ressourceId.RessId.ToString() );
@@ -53,7 +54,7 @@ public sealed class RessourceApiCallBuilder : BaseApiCallBuilder<RessourceRespon
         return call;
     }
 
-    public ResponseApiCall<RessourceResponse> GetAllDisponibleByRole( GallaTor.Domain.Authorization.StrongIds.RoleId roleId )
+    public ResponseApiCall<RessourceResponse> GetAllDisponibleByRole( RoleId roleId )
     {
         ResponseApiCall<RessourceResponse> call = NewResponseCall( HttpMethod.Get );
         call.AddPath( $"dispo/{roleId.RolId}" );

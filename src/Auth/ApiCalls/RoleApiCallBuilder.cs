@@ -1,4 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
+using GallaTor.Domain.Authorization.StrongIds;
 using GallaTor.Net.Http;
 using GallaTor.Authorization.DTOs;
 
@@ -16,7 +17,7 @@ public sealed class RoleApiCallBuilder : BaseApiCallBuilder<RoleResponse>
         return NewResponseCall( HttpMethod.Get );
     }
     
-    public ResponseApiCall<RoleResponse> GetAllByApplication( GallaTor.Domain.Authorization.StrongIds.ApplicationId applicationId )
+    public ResponseApiCall<RoleResponse> GetAllByApplication( ApplicationId applicationId )
     {
         ResponseApiCall<RoleResponse> call = NewResponseCall( HttpMethod.Get );
         call.AddParam( "application", applicationId.AppId );
@@ -24,7 +25,7 @@ public sealed class RoleApiCallBuilder : BaseApiCallBuilder<RoleResponse>
         return call;
     }
 
-    public ResponseApiCall<RoleResponse> GetById( GallaTor.Domain.Authorization.StrongIds.RoleId roleId )
+    public ResponseApiCall<RoleResponse> GetById( RoleId roleId )
     {
         ResponseApiCall<RoleResponse> call = NewResponseCall( HttpMethod.Get );
         call.AddPath( roleId.RolId.ToString() );
@@ -37,7 +38,7 @@ public sealed class RoleApiCallBuilder : BaseApiCallBuilder<RoleResponse>
         return NewFullCall<RoleRequest>( HttpMethod.Post, data );
     }
 
-    public FullApiCall<RoleRequest, RoleResponse> Update( GallaTor.Domain.Authorization.StrongIds.RoleId roleId, RoleRequest data )
+    public FullApiCall<RoleRequest, RoleResponse> Update( RoleId roleId, RoleRequest data )
     {
         FullApiCall<RoleRequest, RoleResponse> call = NewFullCall<RoleRequest>( HttpMethod.Patch, data );
         call.AddPath( roleId.RolId.ToString() );
@@ -45,7 +46,7 @@ public sealed class RoleApiCallBuilder : BaseApiCallBuilder<RoleResponse>
         return call;
     }
 
-    public EmptyApiCall DeleteById( GallaTor.Domain.Authorization.StrongIds.RoleId roleId )
+    public EmptyApiCall DeleteById( RoleId roleId )
     {
         EmptyApiCall call = NewEmptyCall( HttpMethod.Delete );
         call.AddPath( roleId.RolId.ToString() );

@@ -1,5 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using GallaTor.Domain.Authentication.DTOs;
+using GallaTor.Domain.Authorization.StrongIds;
 using GallaTor.Net.Http;
 using GallaTor.Authorization.DTOs;
 
@@ -17,7 +18,7 @@ public sealed class UserApiCallBuilder : BaseApiCallBuilder<UserResponse>
         return NewResponseCall( HttpMethod.Get );
     }
 
-    public ResponseApiCall<UserResponse> GetById( GallaTor.Domain.Authorization.StrongIds.UserId userId )
+    public ResponseApiCall<UserResponse> GetById( UserId userId )
     {
         ResponseApiCall<UserResponse> call = NewResponseCall( HttpMethod.Get );
         call.AddPath( userId.UsrId.ToString() );
@@ -30,7 +31,7 @@ public sealed class UserApiCallBuilder : BaseApiCallBuilder<UserResponse>
         return NewFullCall<CreateUserRequest>( HttpMethod.Post, data );
     }
 
-    public FullApiCall<UpdateUserRequest, UserResponse> Update( GallaTor.Domain.Authorization.StrongIds.UserId userId, UpdateUserRequest data )
+    public FullApiCall<UpdateUserRequest, UserResponse> Update( UserId userId, UpdateUserRequest data )
     {
         FullApiCall<UpdateUserRequest, UserResponse> call = NewFullCall<UpdateUserRequest>( HttpMethod.Patch, data );
         call.AddPath( userId.UsrId.ToString() );
@@ -38,7 +39,7 @@ public sealed class UserApiCallBuilder : BaseApiCallBuilder<UserResponse>
         return call;
     }
 
-    public EmptyApiCall DeleteById( GallaTor.Domain.Authorization.StrongIds.UserId userId )
+    public EmptyApiCall DeleteById( UserId userId )
     {
         EmptyApiCall call = NewEmptyCall( HttpMethod.Delete );
         call.AddPath( userId.UsrId.ToString() );
@@ -46,7 +47,7 @@ public sealed class UserApiCallBuilder : BaseApiCallBuilder<UserResponse>
         return call;
     }
 
-    public ResponseApiCall<UserResponse> Enable( GallaTor.Domain.Authorization.StrongIds.UserId userId )
+    public ResponseApiCall<UserResponse> Enable( UserId userId )
     {
         ResponseApiCall<UserResponse> call = NewResponseCall( HttpMethod.Patch );
         call.AddPath( $"{userId.UsrId}/enable" );
@@ -54,7 +55,7 @@ public sealed class UserApiCallBuilder : BaseApiCallBuilder<UserResponse>
         return call;
     }
 
-    public ResponseApiCall<UserResponse> Disable( GallaTor.Domain.Authorization.StrongIds.UserId userId )
+    public ResponseApiCall<UserResponse> Disable( UserId userId )
     {
         ResponseApiCall<UserResponse> call = NewResponseCall( HttpMethod.Patch );
         call.AddPath( $"{userId.UsrId}/disable" );
@@ -62,7 +63,7 @@ public sealed class UserApiCallBuilder : BaseApiCallBuilder<UserResponse>
         return call;
     }
 
-    public FullApiCall<ChangePasswordRequest, UserResponse> ChangePassword( GallaTor.Domain.Authorization.StrongIds.UserId userId, ChangePasswordRequest data )
+    public FullApiCall<ChangePasswordRequest, UserResponse> ChangePassword( UserId userId, ChangePasswordRequest data )
     {
         FullApiCall<ChangePasswordRequest, UserResponse> call = NewFullCall( HttpMethod.Patch, data );
         call.AddPath( $"{userId.UsrId}/change-password" );

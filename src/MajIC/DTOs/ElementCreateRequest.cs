@@ -1,7 +1,7 @@
 namespace Lordaren.InfraElevage.MajIC.DTOs;
 
 /// <summary>
-/// Représente <see cref="T:Lordaren.InfraElevage.MajIC.DTOs.AppElementInfo" /> pour les requêtes de création
+/// Représente <see cref="Entities.Element" /> pour les requêtes de création
 /// </summary>
 public sealed record ElementCreateRequest(
     int TypePanel,

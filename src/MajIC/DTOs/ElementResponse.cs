@@ -3,7 +3,7 @@ using System;
 namespace Lordaren.InfraElevage.MajIC.DTOs;
 
 /// <summary>
-/// Représente <see cref="T:Lordaren.InfraElevage.MajIC.DTOs.AppPanelInfo" /> pour les réponses
+/// Représente <see cref="Entities.Element" /> pour les réponses
 /// </summary>
 public sealed record ElementResponse(
     int Id,

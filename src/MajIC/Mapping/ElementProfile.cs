@@ -18,5 +18,5 @@ public sealed class ElementProfile : MappingProfile<Element, ElementResponse>
         src.BDProcedureDebut, src.BDProcedureFin, src.UserCreation.UsrId, src.DateCreation,
         src.UserModification.UsrId, src.DateModification);
 
-    protected override Element InternalMapBack(ElementResponse src) => BuildEntity<ElementId, Entities.Element>(src);
+    protected override Element InternalMapBack(ElementResponse src) => BuildEntity<ElementId, Element>(src);
 }

@@ -16,5 +16,5 @@ public sealed class InstructionProfile : MappingProfile<Instruction, Instruction
         src.TempsExecution, src.TimeOut, src.UserCreation.UsrId, src.DateCreation, src.UserModification.UsrId,
         src.DateModification);
 
-    protected override Instruction InternalMapBack(InstructionResponse src) => BuildEntity<InstructionId, Entities.Instruction>(src);
+    protected override Instruction InternalMapBack(InstructionResponse src) => BuildEntity<InstructionId, Instruction>(src);
 }

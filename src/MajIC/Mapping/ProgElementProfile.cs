@@ -1,13 +1,14 @@
+using GallaTor.Mapping;
 using Lordaren.InfraElevage.MajIC.DTOs;
 using Lordaren.InfraElevage.MajIC.Entities;
 
 namespace Lordaren.InfraElevage.MajIC.Mapping;
 
 /// <inheritdoc />
-public sealed class ProgElementProfile : GallaTor.Mapping.MappingProfile<ProgElement, ProgElementResponse>
+public sealed class ProgElementProfile : MappingProfile<ProgElement, ProgElementResponse>
 {
     /// <inheritdoc />
-    public ProgElementProfile() : base(GallaTor.Mapping.ProfileMode.Bidirectional) { }
+    public ProgElementProfile() : base(ProfileMode.Bidirectional) { }
 
     /// <inheritdoc />
     protected override ProgElementResponse InternalMap(ProgElement src)

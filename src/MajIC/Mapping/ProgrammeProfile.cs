@@ -1,13 +1,14 @@
+using GallaTor.Mapping;
 using Lordaren.InfraElevage.MajIC.DTOs;
 using Lordaren.InfraElevage.MajIC.Entities;
 
 namespace Lordaren.InfraElevage.MajIC.Mapping;
 
 /// <inheritdoc />
-public sealed class ProgrammeProfile : GallaTor.Mapping.MappingProfile<Programme, ProgrammeResponse>
+public sealed class ProgrammeProfile : MappingProfile<Programme, ProgrammeResponse>
 {
     /// <inheritdoc />
-    public ProgrammeProfile() : base(GallaTor.Mapping.ProfileMode.Bidirectional) { }
+    public ProgrammeProfile() : base(ProfileMode.Bidirectional) { }
 
     /// <inheritdoc />
     protected override ProgrammeResponse InternalMap(Programme src)
@@ -25,10 +26,10 @@ public sealed class ProgrammeProfile : GallaTor.Mapping.MappingProfile<Programme
 }
 
 /// <inheritdoc />
-public sealed class ProgrammeProfileRq : GallaTor.Mapping.MappingProfile<Programme, ProgrammeRequest>
+public sealed class ProgrammeProfileRq : MappingProfile<Programme, ProgrammeRequest>
 {
     /// <inheritdoc />
-    public ProgrammeProfileRq() : base(GallaTor.Mapping.ProfileMode.Forward) { }
+    public ProgrammeProfileRq() : base(ProfileMode.Forward) { }
 
     /// <inheritdoc />
     protected override ProgrammeRequest InternalMap(Programme src)

@@ -7,10 +7,10 @@ public sealed class ElementCreateRequestValidator : AbstractValidator<ElementCre
 {
     public ElementCreateRequestValidator()
     {
-        RuleFor(elem => elem.TypePanel).InclusiveBetween(1, 2);
+        RuleFor(elem => elem.TypePanel).InclusiveBetween((int)TypePanel.Titre, (int)TypePanel.Fichier);
 
         RuleFor(elem => elem.Titre).NotEmpty();
-        RuleFor(elem => elem).Must(e => e.Titre is null || (e.TypePanel != 1 ? e.Titre.Length <= 15 : e.Titre.Length <= 7))
+        RuleFor(elem => elem).Must(e => e.Titre is null || (e.TypePanel != (int)TypePanel.Titre ? e.Titre.Length <= 15 : e.Titre.Length <= 7))
             .WithMessage("Titre ne doit pas avoir plus de 7 caratères s'il s'agit d'un titre " +
                          "et pas plus de 15 caractères dans les autres cas.");
         RuleFor(elem => elem.NumColonne).GreaterThan((byte)0);

@@ -83,7 +83,7 @@ public sealed class Job : Entity<JobId, Job>
         if (!StartTime.HasValue)
         {
             throw new InvalidOperationException(
-                $"Le job ne peut pas être arrêté car il n'a pas encore été démarré.");
+                "Le job ne peut pas être arrêté car il n'a pas encore été démarré.");
         }
 
         if (EndTime.HasValue)

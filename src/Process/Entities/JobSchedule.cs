@@ -253,19 +253,19 @@ public sealed class JobSchedule : EntityUserTracking<
     /// <summary>Alimente l'entité depuis la source ORM et renvoie son identifiant.</summary>
     protected override JobScheduleId PopulateFromDb(dynamic poco, string typeName)
     {
-        Active = (bool)poco.Active;
+        Active = poco.Active;
         JobTypeId = new JobTypeId(poco.JobTypeId);
         LogLevel = (LogLevel)poco.LogLevel;
-        Options = (string)poco.Options;
-        MailIfSuccess = (string)poco.MailIfSuccess;
-        MailIfFailure = (string)poco.MailIfFailure;
-        CronSecond = (string)poco.CronSecond;
-        CronMinute = (string)poco.CronMinute;
-        CronHour = (string)poco.CronHour;
-        CronDayOfMonth = (string)poco.CronDayOfMonth;
-        CronMonth = (string)poco.CronMonth;
-        CronDayOfWeek = (string)poco.CronDayOfWeek;
-        Description = (string)poco.Description;
+        Options = poco.Options;
+        MailIfSuccess = poco.MailIfSuccess;
+        MailIfFailure = poco.MailIfFailure;
+        CronSecond = poco.CronSecond;
+        CronMinute = poco.CronMinute;
+        CronHour = poco.CronHour;
+        CronDayOfMonth = poco.CronDayOfMonth;
+        CronMonth = poco.CronMonth;
+        CronDayOfWeek = poco.CronDayOfWeek;
+        Description = poco.Description;
 
         PopulateUserTrackingFromDb(poco);
 

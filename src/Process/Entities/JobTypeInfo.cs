@@ -25,9 +25,9 @@ public sealed class JobTypeInfo : Entity<JobTypeId, JobTypeInfo>
         LoadFromDb(model);
     }
 
-    private JobTypeInfo(JobTypeId id, JobId lastCreatedJob, DateTimeOffset? lastCreatedJobDate, int nbJobsPending) : base(id)
+    private JobTypeInfo(JobTypeId id, JobId lastCreatedJobId, DateTimeOffset? lastCreatedJobDate, int nbJobsPending) : base(id)
     {
-        LastCreatedJobId = lastCreatedJob;
+        LastCreatedJobId = lastCreatedJobId;
         LastCreatedJobDate = lastCreatedJobDate;
         NbJobsPending = nbJobsPending;
     }
