@@ -9,7 +9,7 @@ namespace Lordaren.InfraElevage.Process.DTOs;
 /// </summary>
 /// <param name="Id">Identifiant du job</param>
 /// <param name="JobTypeId">L'indentifiant du type de job (fonction à exécuter)</param>
-/// <param name="UserCreation">L'indentifiant du type utilisateur qui a créé le json</param>
+/// <param name="UserCreation">L'indentifiant du type utilisateur qui a créé le job</param>
 /// <param name="DtCreation">La date / heure de création de job, en UTC</param>
 /// <param name="LogLevel">Le niveau de log demandé pour cette execution</param>
 /// <param name="Options">Les options à passer au job</param>
