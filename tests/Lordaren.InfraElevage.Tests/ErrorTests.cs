@@ -1,3 +1,4 @@
+using System.IO.Abstractions;
 using System.Net;
 using GallaTor.Domain.Authorization.StrongIds;
 using GallaTor.Domain.Update.StrongIds;
@@ -41,6 +42,18 @@ public class ErrorTests
         Assert.Equal("GallaTor.Domain.Update.Entities.AppVersion:NoVersionFound", any.Code);
         Assert.Equal(HttpStatusCode.NotFound, any.StatusCode);
         Assert.Equal("La version d'application identifiée '8' est déjà indisponible.", unavailable.Message);
+    }
+
+    [Fact]
+    public void Update_errors_tell_a_missing_updater_from_a_missing_app_file()
+    {
+        var file = new FileSystem().FileInfo.New("updater.exe");
+
+        var appFile = UpdateErrors.AppFile.FileMissing(new AppFileId(4), file);
+        var updater = UpdateErrors.AppFile.UpdaterMissing(file);
+
+        Assert.Equal("GallaTor.Domain.Update.Entities.AppFile:FileMissing", appFile.Code);
+        Assert.Equal("GallaTor.Domain.Update.Entities.AppFile:UpdaterMissing", updater.Code);
     }
 
     [Fact]

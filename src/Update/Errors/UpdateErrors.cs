@@ -21,7 +21,7 @@ public static class UpdateErrors
             => Error.CreateAppError($"{_prefix}:FileMissing", $"Impossible de trouver dans le stockage le fichier '{fileInfo.FullName}' lié au fichier d'application identifié '{appFileId}'.", HttpStatusCode.NotFound);
 
         public static Error UpdaterMissing(IFileInfo fileInfo)
-            => Error.CreateAppError($"{_prefix}:FileMissing", $"Impossible de trouver dans le stockage le fichier '{fileInfo.FullName}' correspondant au programme de mise à jour des applications.", HttpStatusCode.NotFound);
+            => Error.CreateAppError($"{_prefix}:UpdaterMissing", $"Impossible de trouver dans le stockage le fichier '{fileInfo.FullName}' correspondant au programme de mise à jour des applications.", HttpStatusCode.NotFound);
     }
 
     public static class AppVersion
