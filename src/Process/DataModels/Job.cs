@@ -171,7 +171,7 @@ public sealed class Job : GallaTor.Domain.DataModels.DataModel<JobId, Job>
     /// <param name="userName">Nom de l'utilisateur ayant interrompu le job.</param>
     public void Abort(string userName)
     {
-        Finish(JobResultCode.Stopped, $"Le job a été {{0}} par l'utilisateur '{userName}'.");
+        Finish(JobResultCode.Stopped, $"Le job a été {{0}} par l'utilisateur '{userName.Replace("{", "{{").Replace("}", "}}")}'.");
     }
 
     #region Internal
